@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Text.Json.Serialization;
+using Dock.Serializer.SystemTextJson;
+using LogBook.App.ViewModels;
+
+namespace Dock.Serializer.SystemTextJson
+{
+    // Source-generated serializer context for the dock layout. The generator fills in the other
+    // half of this partial class. Metadata mode emits only type descriptions, so the serializer
+    // still does the reading and writing, but it finds type information here instead of through
+    // reflection.
+    [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata)]
+    [JsonSerializable(typeof(LogBook.App.ViewModels.CallsignInfoToolViewModel), TypeInfoPropertyName = "DockType26")]
+    [JsonSerializable(typeof(LogBook.App.ViewModels.QsoEntryToolViewModel), TypeInfoPropertyName = "DockType30")]
+    [JsonSerializable(typeof(LogBook.App.ViewModels.MapToolViewModel), TypeInfoPropertyName = "DockType29")]
+    [JsonSerializable(typeof(LogBook.App.ViewModels.LogToolViewModel), TypeInfoPropertyName = "DockType28")]
+    [JsonSerializable(typeof(LogBook.App.ViewModels.ClusterToolViewModel), TypeInfoPropertyName = "DockType27")]
+    [JsonSerializable(typeof(System.Collections.Generic.IDictionary<string, global::System.Func<Dock.Model.Core.IDockable>>), TypeInfoPropertyName = "DockType36")]
+    [JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, global::System.Func<Dock.Model.Core.IDockable>>), TypeInfoPropertyName = "DockType33")]
+    [JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, global::System.Func<Dock.Model.Core.IHostWindow>>), TypeInfoPropertyName = "DockType34")]
+    [JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, global::System.Func<object>>), TypeInfoPropertyName = "DockType35")]
+    [JsonSerializable(typeof(System.Collections.Generic.IList<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType31")]
+    [JsonSerializable(typeof(System.Collections.Generic.List<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType37")]
+    [JsonSerializable(typeof(System.Collections.ObjectModel.ObservableCollection<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType39")]
+    [JsonSerializable(typeof(System.Collections.Generic.IList<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType32")]
+    [JsonSerializable(typeof(System.Collections.Generic.List<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType38")]
+    [JsonSerializable(typeof(System.Collections.ObjectModel.ObservableCollection<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType40")]
+    [JsonSerializable(typeof(object))]
+    [JsonSerializable(typeof(Dock.Model.Core.DockOperationMask), TypeInfoPropertyName = "DockType48")]
+    [JsonSerializable(typeof(Dock.Model.Core.DocumentLayoutMode), TypeInfoPropertyName = "DockType50")]
+    [JsonSerializable(typeof(Dock.Model.Core.DocumentTabLayout), TypeInfoPropertyName = "DockType51")]
+    [JsonSerializable(typeof(Dock.Model.Core.DocumentCloseButtonShowMode), TypeInfoPropertyName = "DockType52")]
+    [JsonSerializable(typeof(string))]
+    [JsonSerializable(typeof(int))]
+    [JsonSerializable(typeof(bool))]
+    [JsonSerializable(typeof(double))]
+    [JsonSerializable(typeof(bool?), TypeInfoPropertyName = "DockType49")]
+    [JsonSerializable(typeof(System.Type), TypeInfoPropertyName = "DockType41")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockingWindowState), TypeInfoPropertyName = "DockType45")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockWindowOwnerMode), TypeInfoPropertyName = "DockType63")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockWindowState), TypeInfoPropertyName = "DockType62")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockFloatingWindowHostMode), TypeInfoPropertyName = "DockType57")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockRect), TypeInfoPropertyName = "DockType7")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockRect?), TypeInfoPropertyName = "DockType47")]
+    [JsonSerializable(typeof(Dock.Model.Core.Alignment), TypeInfoPropertyName = "DockType60")]
+    [JsonSerializable(typeof(Dock.Model.Core.Orientation), TypeInfoPropertyName = "DockType54")]
+    [JsonSerializable(typeof(Dock.Model.Core.GripMode), TypeInfoPropertyName = "DockType61")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockMode), TypeInfoPropertyName = "DockType44")]
+    [JsonSerializable(typeof(Dock.Model.Core.GridResizeDirection), TypeInfoPropertyName = "DockType53")]
+    [JsonSerializable(typeof(Dock.Model.Core.SplitViewDisplayMode), TypeInfoPropertyName = "DockType58")]
+    [JsonSerializable(typeof(Dock.Model.Core.SplitViewPanePlacement), TypeInfoPropertyName = "DockType59")]
+    [JsonSerializable(typeof(Dock.Model.Core.PinnedDockDisplayMode), TypeInfoPropertyName = "DockType56")]
+    [JsonSerializable(typeof(Dock.Model.Core.PinnedDockDisplayMode?), TypeInfoPropertyName = "DockType46")]
+    [JsonSerializable(typeof(Dock.Model.Core.MdiWindowState), TypeInfoPropertyName = "DockType42")]
+    [JsonSerializable(typeof(Dock.Model.Core.IDock), TypeInfoPropertyName = "DockType8")]
+    [JsonSerializable(typeof(Dock.Model.Core.IDockWindow), TypeInfoPropertyName = "DockType9")]
+    [JsonSerializable(typeof(Dock.Model.Controls.IDocumentTemplate), TypeInfoPropertyName = "DockType2")]
+    [JsonSerializable(typeof(Dock.Model.Controls.IRootDock), TypeInfoPropertyName = "DockType3")]
+    [JsonSerializable(typeof(Dock.Model.Controls.IToolTemplate), TypeInfoPropertyName = "DockType4")]
+    [JsonSerializable(typeof(Dock.Model.Core.IDockable), TypeInfoPropertyName = "DockType10")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.Document), TypeInfoPropertyName = "DockType12")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ProportionalDock), TypeInfoPropertyName = "DockType16")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.Tool), TypeInfoPropertyName = "DockType21")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.DockDock), TypeInfoPropertyName = "DockType11")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.DocumentDock), TypeInfoPropertyName = "DockType13")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.GridDock), TypeInfoPropertyName = "DockType14")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.GridDockSplitter), TypeInfoPropertyName = "DockType15")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ProportionalDockSplitter), TypeInfoPropertyName = "DockType17")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.RootDock), TypeInfoPropertyName = "DockType18")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.SplitViewDock), TypeInfoPropertyName = "DockType19")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.StackDock), TypeInfoPropertyName = "DockType20")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ToolDock), TypeInfoPropertyName = "DockType22")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.UniformGridDock), TypeInfoPropertyName = "DockType23")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Controls.WrapDock), TypeInfoPropertyName = "DockType24")]
+    [JsonSerializable(typeof(Dock.Model.Mvvm.Core.DockWindow), TypeInfoPropertyName = "DockType25")]
+    [JsonSerializable(typeof(Dock.Avalonia.Controls.ManagedWindowDock), TypeInfoPropertyName = "DockType1")]
+    [JsonSerializable(typeof(Dock.Avalonia.Controls.ManagedDockWindowDocument), TypeInfoPropertyName = "DockType0")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockCapabilityOverrides), TypeInfoPropertyName = "DockType5")]
+    [JsonSerializable(typeof(Dock.Model.Core.DockCapabilityPolicy), TypeInfoPropertyName = "DockType6")]
+    [JsonSerializable(typeof(Dock.Model.Controls.IToolDock), TypeInfoPropertyName = "DockType55")]
+    [JsonSerializable(typeof(Dock.Model.Core.IFactory), TypeInfoPropertyName = "DockType43")]
+    internal sealed partial class DockSerializerGeneratedJsonContext : JsonSerializerContext
+    {
+    }
+}

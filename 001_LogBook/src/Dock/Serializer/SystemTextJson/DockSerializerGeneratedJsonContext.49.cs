@@ -1,0 +1,86 @@
+using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
+using Dock.Avalonia.Controls;
+using Dock.Avalonia.Converters;
+using Dock.Model;
+
+namespace Dock.Serializer.SystemTextJson
+{
+    // Concrete panel and dock types must be listed here even though layouts refer to them through
+    // interfaces such as IDockable, IDock and IDockWindow. The generator only finds types that are
+    // listed or reachable through declared property types, and it cannot discover which classes
+    // implement an interface.
+    [System.Text.Json.Serialization.JsonSourceGenerationOptions(GenerationMode = System.Text.Json.Serialization.JsonSourceGenerationMode.Metadata)]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Avalonia.Controls.ManagedDockWindowDocument), TypeInfoPropertyName = "DockType0")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Avalonia.Controls.ManagedWindowDock), TypeInfoPropertyName = "DockType1")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Controls.IDocumentTemplate), TypeInfoPropertyName = "DockType2")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Controls.IRootDock), TypeInfoPropertyName = "DockType3")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Controls.IToolTemplate), TypeInfoPropertyName = "DockType4")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockCapabilityOverrides), TypeInfoPropertyName = "DockType5")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockCapabilityPolicy), TypeInfoPropertyName = "DockType6")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockRect), TypeInfoPropertyName = "DockType7")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.IDock), TypeInfoPropertyName = "DockType8")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.IDockWindow), TypeInfoPropertyName = "DockType9")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.IDockable), TypeInfoPropertyName = "DockType10")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.DockDock), TypeInfoPropertyName = "DockType11")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.Document), TypeInfoPropertyName = "DockType12")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.DocumentDock), TypeInfoPropertyName = "DockType13")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.GridDock), TypeInfoPropertyName = "DockType14")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.GridDockSplitter), TypeInfoPropertyName = "DockType15")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ProportionalDock), TypeInfoPropertyName = "DockType16")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ProportionalDockSplitter), TypeInfoPropertyName = "DockType17")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.RootDock), TypeInfoPropertyName = "DockType18")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.SplitViewDock), TypeInfoPropertyName = "DockType19")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.StackDock), TypeInfoPropertyName = "DockType20")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.Tool), TypeInfoPropertyName = "DockType21")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.ToolDock), TypeInfoPropertyName = "DockType22")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.UniformGridDock), TypeInfoPropertyName = "DockType23")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Controls.WrapDock), TypeInfoPropertyName = "DockType24")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Mvvm.Core.DockWindow), TypeInfoPropertyName = "DockType25")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(global::LogBook.App.ViewModels.CallsignInfoToolViewModel), TypeInfoPropertyName = "DockType26")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(global::LogBook.App.ViewModels.ClusterToolViewModel), TypeInfoPropertyName = "DockType27")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(global::LogBook.App.ViewModels.LogToolViewModel), TypeInfoPropertyName = "DockType28")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(global::LogBook.App.ViewModels.MapToolViewModel), TypeInfoPropertyName = "DockType29")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(global::LogBook.App.ViewModels.QsoEntryToolViewModel), TypeInfoPropertyName = "DockType30")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.IList<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType31")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.IList<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType32")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(object))]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, System.Func<Dock.Model.Core.IDockable>>), TypeInfoPropertyName = "DockType33")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, System.Func<Dock.Model.Core.IHostWindow>>), TypeInfoPropertyName = "DockType34")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.Dictionary<string, System.Func<object>>), TypeInfoPropertyName = "DockType35")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.IDictionary<string, System.Func<Dock.Model.Core.IDockable>>), TypeInfoPropertyName = "DockType36")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.List<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType37")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.Generic.List<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType38")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.ObjectModel.ObservableCollection<Dock.Model.Core.IDockWindow>), TypeInfoPropertyName = "DockType39")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Collections.ObjectModel.ObservableCollection<Dock.Model.Core.IDockable>), TypeInfoPropertyName = "DockType40")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(System.Type), TypeInfoPropertyName = "DockType41")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.MdiWindowState), TypeInfoPropertyName = "DockType42")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(int))]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(string))]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.IFactory), TypeInfoPropertyName = "DockType43")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(bool))]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(double))]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockMode), TypeInfoPropertyName = "DockType44")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockingWindowState), TypeInfoPropertyName = "DockType45")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.PinnedDockDisplayMode?), TypeInfoPropertyName = "DockType46")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockRect?), TypeInfoPropertyName = "DockType47")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockOperationMask), TypeInfoPropertyName = "DockType48")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(bool?), TypeInfoPropertyName = "DockType49")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DocumentLayoutMode), TypeInfoPropertyName = "DockType50")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DocumentTabLayout), TypeInfoPropertyName = "DockType51")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DocumentCloseButtonShowMode), TypeInfoPropertyName = "DockType52")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.GridResizeDirection), TypeInfoPropertyName = "DockType53")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.Orientation), TypeInfoPropertyName = "DockType54")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Controls.IToolDock), TypeInfoPropertyName = "DockType55")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.PinnedDockDisplayMode), TypeInfoPropertyName = "DockType56")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockFloatingWindowHostMode), TypeInfoPropertyName = "DockType57")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.SplitViewDisplayMode), TypeInfoPropertyName = "DockType58")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.SplitViewPanePlacement), TypeInfoPropertyName = "DockType59")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.Alignment), TypeInfoPropertyName = "DockType60")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.GripMode), TypeInfoPropertyName = "DockType61")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockWindowState), TypeInfoPropertyName = "DockType62")]
+    [System.Text.Json.Serialization.JsonSerializable(typeof(Dock.Model.Core.DockWindowOwnerMode), TypeInfoPropertyName = "DockType63")]
+    internal sealed partial class DockSerializerGeneratedJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
+    {
+    }
+}

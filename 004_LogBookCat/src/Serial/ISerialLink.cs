@@ -1,0 +1,17 @@
+namespace LogBook.Cat.Serial;
+
+/// <summary>
+/// Porta seriale per il protocollo via seriale della radio. Letture bloccanti.
+/// </summary>
+public interface ISerialLink : IDisposable
+{
+    /// <summary>Legge da 1 a <paramref name="count"/> byte disponibili nel buffer; 0 = chiusura pulita.</summary>
+    int Read(byte[] buffer, int offset, int count);
+    /// <summary>Scrive <paramref name="count"/> byte del buffer.</summary>
+    void Write(byte[] buffer, int offset, int count);
+    /// <summary>Scarta il buffer di ricezione del sistema operativo.</summary>
+    void DiscardInput();
+}
+
+/// <summary>Factory che apre una porta.</summary>
+public delegate ISerialLink SerialLinkFactory(string port, int baud);
