@@ -41,12 +41,12 @@ public sealed class CallbookService
     };
 
     /// <summary>Esito di una ricerca.</summary>
-    public sealed record Result(CallsignInfo? Info, string? Error, bool FromCache);
+    public sealed record Result(CallsignInfo? Info, string? Error, bool FromCache = false);
 
     // ============================================================== lookup
 
     /// <summary>Esegue la ricerca. <paramref name="refresh"/> ignora la cache fresca.</summary>
-    public async Task<Result> LookupAsync(string callsign, CancellationToken ct, bool refresh = false)
+    public async Task<Result> LookupAsync(string callsign, CancellationToken ct = default, bool refresh = false)
     {
         callsign = callsign.Trim().ToUpperInvariant();
         // With refresh no cached copy is read, so a failed refresh cannot fall back to stale data.
@@ -128,13 +128,13 @@ public sealed class CallbookService
     /// Scarica e mette in cache la foto. La fonte originale passa per il proxy
     /// <c>images.weserv.nl</c>.
     /// </summary>
-    public async Task<string?> PhotoAsync(CallsignInfo info, CancellationToken ct)
+    public async Task<string?> PhotoAsync(CallsignInfo info, CancellationToken ct = default)
     {
-        if (info.Image is null)
+        if (info.ImageUrl is null)
             return null;
-        string url = info.Image.StartsWith("http", StringComparison.OrdinalIgnoreCase)
-            ? $"https://images.weserv.nl/?url={Uri.EscapeDataString(info.Image)}&w=240&h=240&fit=cover&n=-1"
-            : info.Image;
+        string url = info.ImageUrl.StartsWith("http", StringComparison.OrdinalIgnoreCase)
+            ? $"https://images.weserv.nl/?url={Uri.EscapeDataString(info.ImageUrl)}&w=240&h=240&fit=cover&n=-1"
+            : info.ImageUrl;
         // The URL hash is in the file name, so a changed image URL downloads a new file instead of
         // reusing the old one.
         string path = Path.Combine(_folder, "photos", Safe(info.Callsign) + "-" + StableHash(url) + ".webp");

@@ -28,7 +28,7 @@ public sealed class HrdLog : IQsoUploader, IQsoDeleter
         _program = program;
     }
 
-    public ConfirmationService Service => ConfirmationService.Hrdlog;
+    public ConfirmationService Service => ConfirmationService.HrdLog;
     public string Name => "HRDLog";
 
     public async Task<UploadResult> UploadAsync(AdifRecord qso, CancellationToken ct)

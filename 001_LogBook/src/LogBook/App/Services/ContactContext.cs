@@ -165,12 +165,12 @@ public sealed partial class ContactContext : ObservableObject
     /// </summary>
     private static string ServiceName(ConfirmationService s) => s switch
     {
-        ConfirmationService.Qsl => "QSL",
+        ConfirmationService.Paper => "QSL",
         ConfirmationService.Eqsl => "eQSL",
         ConfirmationService.Lotw => "LoTW",
         ConfirmationService.Qrz => "QRZ",
         ConfirmationService.ClubLog => "Club Log",
-        ConfirmationService.Hrdlog => "HRDLog",
+        ConfirmationService.HrdLog => "HRDLog",
         _ => "HamQTH"
     };
 

@@ -111,7 +111,7 @@ public sealed partial class UploadController
                     Log(loc.Format(service == ConfirmationService.Lotw ? "upload.oldStaysLotw" : "upload.oldStays",
                         name, UploadKey.Describe(conf.ResendFrom)));
             }
-            conf.SentStatus = QslStatus.Sent;
+            conf.SentStatus = QslStatus.Yes;
             conf.SentDateUtc = DateTime.UtcNow;
             conf.ResendFrom = null;
             if (!string.IsNullOrWhiteSpace(remoteId)) conf.RemoteId = remoteId.Trim(); // per cancellarlo dopo

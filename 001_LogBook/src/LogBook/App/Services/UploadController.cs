@@ -186,7 +186,7 @@ public sealed partial class UploadController : ObservableObject
         var added = new List<string>();
         // Call is never queued. A service that already has a confirmation row for this QSO, in any
         // state, gets no second one.
-        foreach (var s in Enum.GetValues<ConfirmationService>().Where(s => s != ConfirmationService.Call && SettingFor(s).Enabled))
+        foreach (var s in Enum.GetValues<ConfirmationService>().Where(s => s != ConfirmationService.Paper && SettingFor(s).Enabled))
             if (!q.Confirmations.Any(c => c.Service == s))
             {
                 q.Confirmations.Add(new QsoConfirmation { Service = s, SentStatus = QslStatus.Queued });
@@ -265,7 +265,7 @@ public sealed partial class UploadController : ObservableObject
                 if (client is IBatchUploader batch)
                     result = await batch.UploadAsync([record]);
                 else if (client is IQsoReplacer replace
-                    && conf is { SentStatus: QslStatus.Sent or QslStatus.Queued, RemoteId: { Length: > 0 } })
+                    && conf is { SentStatus: QslStatus.Yes or QslStatus.Queued, RemoteId: { Length: > 0 } })
                     result = await replace.ReplaceAsync(record, conf.RemoteId!,
                         keepExisting: (conf.ResendFrom ?? originalKey) != UploadKey.Of(q));
                 else
@@ -678,8 +678,8 @@ public sealed partial class UploadController : ObservableObject
                                 {
                                     Service = g.Key,
                                     Queued = g.Count(c => c.SentStatus == QslStatus.Queued),
-                                    Sent = g.Count(c => c.SentStatus == QslStatus.Sent),
-                                    Confirmed = g.Count(c => c.ReceivedStatus == QslStatus.Confirmed)
+                                    Sent = g.Count(c => c.SentStatus == QslStatus.Yes),
+                                    Confirmed = g.Count(c => c.ReceivedStatus == QslStatus.Yes)
                                 }).ToListAsync();
             var total = await db.Qsos.CountAsync();
             Dispatcher.UIThread.Post(() =>
@@ -724,7 +724,7 @@ public sealed partial class UploadController : ObservableObject
     {
         // A QSO counts as never sent when it has no row for the service, or only rows marked
         // NotSent.
-        var q = db.Qsos.Where(x => !x.Confirmations.Any(c => c.Service == service && c.SentStatus != QslStatus.NotSent));
+        var q = db.Qsos.Where(x => !x.Confirmations.Any(c => c.Service == service && c.SentStatus != QslStatus.No));
         // The start is inclusive.
         return sinceUtc is { } since ? q.Where(x => x.QsoStartUtc >= since) : q;
     }

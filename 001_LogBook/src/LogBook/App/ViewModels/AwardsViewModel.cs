@@ -90,7 +90,7 @@ public sealed partial class AwardsViewModel : ObservableObject
                 .Select(q => new
                 {
                     q.Callsign, q.QsoStartUtc, q.Band, q.Mode, q.Dxcc, q.Country, q.CqZone, q.Continent, q.State, q.Gridsquare, q.PropMode,
-                    Conf = q.Confirmations.Where(c => c.ReceivedStatus == ConfirmationStatus.Confirmed).Select(c => c.Service).ToList(),
+                    Conf = q.Confirmations.Where(c => c.ReceivedStatus == QslStatus.Yes).Select(c => c.Service).ToList(),
                     Refs = q.References.Where(r => !r.IsMine && (r.Program == "IOTA" || r.Program == "SOTA" || r.Program == "POTA" || r.Program == "WWFF"))
                         .Select(r => new { r.Program, r.Reference }).ToList(),
                 })

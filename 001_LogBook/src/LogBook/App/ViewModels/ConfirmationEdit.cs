@@ -31,7 +31,7 @@ public sealed partial class ConfirmationEdit : ObservableObject
     /// <summary>
     /// True only when a choice is picked and its value is Sent; no choice counts as not sent.
     /// </summary>
-    public bool AlreadySent => Sent is { Value: var v } && v == QslStatus.Sent;
+    public bool AlreadySent => Sent is { Value: var v } && v == QslStatus.Yes;
     public string SendTip => AppServices.Loc[AlreadySent ? "edit.sentTip" : "edit.sendTip"];
 
     [ObservableProperty]

@@ -131,7 +131,7 @@ public sealed partial class LogListViewModel : ObservableObject
             // is built.
             var logged = confirmations.ToDictionary(
                 kv => kv.Key,
-                kv => string.Join(" ", kv.Value.Where(c => c.ReceivedStatus == QslStatus.Confirmed)
+                kv => string.Join(" ", kv.Value.Where(c => c.ReceivedStatus == QslStatus.Yes)
                                                 .Select(c => ShortName(c.Service)).Order()));
             var home = MapContext.HomeFor(null);
             // Le referenze POTA/SOTA di ogni QSO, in un colpo solo per la pagina intera.
@@ -192,12 +192,12 @@ public sealed partial class LogListViewModel : ObservableObject
     // Le etichette che girano nelle carte vanno in inglese anche nella versione italiana.
     private static string ShortName(ConfirmationService s) => s switch
     {
-        ConfirmationService.EQsl => "eQSL",
+        ConfirmationService.Eqsl => "eQSL",
         ConfirmationService.Lotw => "LoTW",
         ConfirmationService.Qrz => "QRZ",
-        ConfirmationService.QslCard => "QSL",
+        ConfirmationService.Paper => "QSL",
         ConfirmationService.ClubLog => "CL",
-        ConfirmationService.AdifLog => "HRD",
+        ConfirmationService.HrdLog => "HRD",
         _ => "HQ",
     };
 

@@ -115,8 +115,8 @@ public sealed class QsoRow
     public string Bearing => _home != null && _there != null ? $"{Math.Round(GreatCircle.BearingDeg(_home.Lat, _home.Lon, _there.Lat, _there.Lon))}°" : "";
 
     /// <summary>Paper card (QSL manager) sent / received.</summary>
-    public string PaperQslSent => Status(ConfirmationService.PaperCard, true);
-    public string PaperQslRcvd => Status(ConfirmationService.PaperCard, false);
+    public string PaperQslSent => Status(ConfirmationService.Paper, true);
+    public string PaperQslRcvd => Status(ConfirmationService.Paper, false);
     /// <summary>eQSL.cc sent / received.</summary>
     public string EqslSent => Status(ConfirmationService.Eqsl, true);
     public string EqslRcvd => Status(ConfirmationService.Eqsl, false);
@@ -124,8 +124,8 @@ public sealed class QsoRow
     public string LotwSent => Status(ConfirmationService.Lotw, true);
     public string LotwRcvd => Status(ConfirmationService.Lotw, false);
     /// <summary>QRZ.com sent / received.</summary>
-    public string QrzComSent => Status(ConfirmationService.QrzCom, true);
-    public string QrzComRcvd => Status(ConfirmationService.QrzCom, false);
+    public string QrzComSent => Status(ConfirmationService.Qrz, true);
+    public string QrzComRcvd => Status(ConfirmationService.Qrz, false);
     /// <summary>HamQTH sent / received.</summary>
     public string HamQthSent => Status(ConfirmationService.HamQth, true);
     public string HamQthRcvd => Status(ConfirmationService.HamQth, false);

@@ -178,12 +178,12 @@ public sealed partial class QsoEditViewModel : ObservableObject
 
     private static string ServiceName(ConfirmationService s) => s switch
     {
-        ConfirmationService.PrintedMatter => L("cb.paper"),
+        ConfirmationService.Paper => L("cb.paper"),
         ConfirmationService.Eqsl => "eQSL",
         ConfirmationService.Lotw => "LoTW",
         ConfirmationService.Qrz => "QRZ.com",
         ConfirmationService.HamQth => "HamQTH",
-        ConfirmationService.Hrdlog => "HRDLog",
+        ConfirmationService.HrdLog => "HRDLog",
         ConfirmationService.ClubLog => "Club Log",
         _ => s.ToString()
     };

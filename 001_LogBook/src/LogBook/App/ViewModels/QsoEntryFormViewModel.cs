@@ -778,7 +778,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             var brg = GreatCircle.BearingDeg(from.Lat, from.Lon, to.Lat, to.Lon);
             var unit = AppServices.Settings.DistanceUnit;
             ctx.Distance = AppServices.Loc.Format("info.distance",
-                GreatCircle.InUnit(dist, unit), AppServices.Loc[unit == DistanceUnit.Kilometers ? "unit.km" : "unit.mi"]);
+                GreatCircle.InUnit(dist, unit), AppServices.Loc[unit == DistanceUnit.Kilometres ? "unit.km" : "unit.mi"]);
             // The second value is the reverse bearing: 350° gives 170°.
             ctx.Bearing = AppServices.Loc.Format("info.bearing", Math.Round(brg), Math.Round((brg + 180) % 360));
             ctx.AzimuthDeg = brg;
@@ -910,7 +910,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
         var ids = rows.Select(r => r.Id).ToList();
         // One query fetches the confirmations for all rows, counting only received confirmations.
         var confirmed = (await db.Confirmations.AsNoTracking()
-                .Where(c => ids.Contains(c.QsoId) && c.ReceivedStatus == ConfirmationStatus.Confirmed)
+                .Where(c => ids.Contains(c.QsoId) && c.ReceivedStatus == QslStatus.Yes)
                 .Select(c => new { c.QsoId, c.Service })
                 .ToListAsync())
             .GroupBy(c => c.QsoId)

@@ -1,0 +1,4 @@
+namespace LogBook.Core.Awards;
+
+/// <summary>Which modes an award counts; the order follows the mode combo.</summary>
+public enum AwardModeClass { Mixed, Phone, Cw, Digital }
