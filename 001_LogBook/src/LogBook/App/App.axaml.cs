@@ -97,7 +97,7 @@ public class App : Avalonia.Application
                     BackupService.BackupSqlite(
                         AppServices.DatabasePath,
                         System.IO.Path.Combine(AppServices.Store.BackupFolder, "before-update"),
-                        retain: 5);
+                        keep: 5);
                 }
             }
             catch (Exception)

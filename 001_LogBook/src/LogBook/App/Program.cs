@@ -54,8 +54,9 @@ internal static class Program
 
         // Thread di background: alla chiusura di Avalonia non resta bloccato
         // nella WaitOne e non tiene vivo il processo.
-        using var activate = new EventWaitHandle(false, EventResetMode.AutoReset, ActivateEventName);
-        new Thread(() =>
+        // Gli eventi con nome esistono solo su Windows: altrove l'istanza parte senza attivazione.
+        using var activate = OperatingSystem.IsWindows() ? new EventWaitHandle(false, EventResetMode.AutoReset, ActivateEventName) : null;
+        if (activate is not null) new Thread(() =>
         {
             // AutoReset wakes this loop once per Set. ActivateRequested is raised on this
             // background thread, so handlers have to switch to the UI thread themselves.

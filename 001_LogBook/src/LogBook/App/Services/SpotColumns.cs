@@ -176,9 +176,9 @@ public static class SpotColumns
             case SpotColumn.Frequency:
             {
                 var t = Text("Frequency");
-                // If there is no application or no LbMonoFont resource, the cell keeps the
+                // If there is no application or no MonoFontFamily resource, the cell keeps the
                 // inherited font.
-                if (Application.Current is { } app && app.TryFindResource("LbMonoFont", out var r) && r is FontFamily f)
+                if (Application.Current is { } app && app.TryFindResource("MonoFontFamily", out var r) && r is FontFamily f)
                     t.FontFamily = f;
                 return t;
             }

@@ -566,17 +566,17 @@ public sealed partial class UploadController : ObservableObject
             System.Globalization.CultureInfo.InvariantCulture, out var off);
         var what = kind switch
         {
-            ConfirmationMatcher.MissKind.CallVariantAs when r.Get("APP_LOGSTATION_MOTIVO") is { } m && m.StartsWith("nel log come ", StringComparison.Ordinal) =>
+            ConfirmationMatcher.MissKind.CallVariant when r.Get("APP_LOGSTATION_MOTIVO") is { } m && m.StartsWith("nel log come ", StringComparison.Ordinal) =>
                 loc.Format("nf.kind.CallVariantAs", m["nel log come ".Length..].Split(' ')[0]),
-            ConfirmationMatcher.MissKind.HourOffN =>
+            ConfirmationMatcher.MissKind.HourOff =>
                 loc.Format("nf.kind.HourOffN", Math.Round(Math.Abs(off) / 60).ToString("0", System.Globalization.CultureInfo.InvariantCulture)),
             { } really => loc["nf.kind." + really],
             _ => r.Get("APP_LOGSTATION_MOTIVO") ?? ""
         };
         var near = r.Get("APP_LOGSTATION_VICINO");
-        // The difference is shown only for TimeOff or HourOff, and only when a nearby QSO was
+        // The difference is shown only for Time or HourOff, and only when a nearby QSO was
         // recorded.
-        var diff = kind is ConfirmationMatcher.MissKind.TimeOff or ConfirmationMatcher.MissKind.HourOff && near is not null
+        var diff = kind is ConfirmationMatcher.MissKind.Time or ConfirmationMatcher.MissKind.HourOff && near is not null
             ? " (" + Views.NotFoundRow.FormatDiff(r.Get("APP_LOGSTATION_MINUTI")) + ")" : "";
         return head + ": " + what + (near is null ? "" : " · " + loc.Format("upload.notFoundNear", near) + diff);
     }

@@ -794,7 +794,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             await using var db = AppServices.OpenDatabase();
 
             var repo = new QsoRepository(db);
-            var history = await repo.HistoryAsync(call, limit: 50);
+            var history = await repo.HistoryAsync(call, take: 50);
             // A different callsign typed meanwhile: this answer is stale.
             if (Callsign != call)
             {

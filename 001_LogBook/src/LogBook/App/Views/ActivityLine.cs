@@ -71,7 +71,7 @@ public sealed partial class ActivityLine : SelectableTextBlock
             // A resource binding, so the colour follows theme changes.
             time.Bind(
                 TextElement.ForegroundProperty,
-                this.GetResourceObservable( "LbMuted" ) );
+                this.GetResourceObservable( "TextSecondaryBrush" ) );
             inlines.Add( time );
             inlines.Add( new Run( stamp.Groups[ 2 ].Value ) );
             offset = stamp.Groups[ 3 ].Index;

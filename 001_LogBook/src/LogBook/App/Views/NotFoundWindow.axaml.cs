@@ -12,6 +12,13 @@ namespace LogBook.App.Views;
 
 public partial class NotFoundWindow : Window
 {
+    public NotFoundWindow()
+    {
+        InitializeComponent();
+        Opened += OnWindowOpened;
+        KeyDown += OnKeyDown;
+    }
+
     private List<NotFoundRow> _all = [];
     private List<NotFoundRow> _rows = [];
     private int _confirmed;
@@ -53,15 +60,15 @@ public partial class NotFoundWindow : Window
     /// <summary>Ordine dei motivi nell'elenco e nel riepilogo.</summary>
     private static int Order(ConfirmationMatcher.MissKind? k) => k switch
     {
-        ConfirmationMatcher.MissKind.Different => 0,
-        ConfirmationMatcher.MissKind.Duplicate => 1,
-        ConfirmationMatcher.MissKind.Missed => 2,
-        ConfirmationMatcher.MissKind.NoReply => 3,
-        ConfirmationMatcher.MissKind.Ambiguous => 4,
-        ConfirmationMatcher.MissKind.AwaitingLotw => 5,
-        ConfirmationMatcher.MissKind.Conflict => 6,
-        ConfirmationMatcher.MissKind.OutOfWindow => 8,
-        ConfirmationMatcher.MissKind.TooCrowded => 9,
+        ConfirmationMatcher.MissKind.HourOff => 0,
+        ConfirmationMatcher.MissKind.Time => 1,
+        ConfirmationMatcher.MissKind.Date => 2,
+        ConfirmationMatcher.MissKind.CallVariant => 3,
+        ConfirmationMatcher.MissKind.Band => 4,
+        ConfirmationMatcher.MissKind.Mode => 5,
+        ConfirmationMatcher.MissKind.CallNotInLog => 6,
+        ConfirmationMatcher.MissKind.Swl => 8,
+        ConfirmationMatcher.MissKind.OwnCall => 9,
         _ => 7
     };
 
@@ -107,6 +114,14 @@ public partial class NotFoundWindow : Window
     private NotFoundRow? Current => Grid.SelectedItem as NotFoundRow;
 
     private void OnSelectionChanged(object? sender, SelectionChangedEventArgs e) => UpdateButtons();
+
+    /// <summary>Apri solo con un QSO del log; il consiglio si vede quando c'è.</summary>
+    private void UpdateButtons()
+    {
+        OpenButton.IsEnabled = Current?.QsoId is not null;
+        AdviceText.Text = Current?.Advice ?? "";
+        AdviceBox.IsVisible = !string.IsNullOrEmpty(Current?.Advice);
+    }
 
     private async void OnDoubleTapped(object? sender, Avalonia.Input.TappedEventArgs e) =>
         await OpenCurrentAsync();

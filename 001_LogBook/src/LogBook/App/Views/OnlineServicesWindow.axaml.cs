@@ -68,7 +68,7 @@ public partial class OnlineServicesWindow : Window
                     loc["upload.newServiceTitle"],
                     loc.Format("upload.newServiceText", RecentDays, list),
                     loc["upload.newServiceQueue"],
-                    danger: false);  // sì/no: niente alert rosso
+                    cancelIsDefault: false);  // sì/no: niente alert rosso
                 if (queue)
                 {
                     foreach (var f in found)

@@ -19,8 +19,8 @@ public partial class QsoEditWindow : Window
         };
 
         var kindBox = new ComboBox { Width = 110.0 };
-        kindBox.Bind(ItemsControl.ItemsSourceProperty, FromEditor("DataContext.ReferenceKinds"));
-        kindBox.Bind(SelectingItemsControl.SelectedItemProperty, new Binding("Kind"));
+        kindBox.Bind(ItemsControl.ItemsSourceProperty, FromEditor("DataContext.Programs"));
+        kindBox.Bind(SelectingItemsControl.SelectedItemProperty, new Binding("Program"));
         row.Children.Add(kindBox);
 
         var referenceBox = new TextBox

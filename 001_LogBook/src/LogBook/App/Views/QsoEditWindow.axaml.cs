@@ -37,13 +37,13 @@ public partial class QsoEditWindow : Window
                 FontWeight = FontWeight.SemiBold,
                 VerticalAlignment = VerticalAlignment.Center
             };
-            label.Bind(TextBlock.TextProperty, new Binding("Label"));
+            label.Bind(TextBlock.TextProperty, new Binding("Name"));
             grid.Children.Add(label);
 
             var sentStatus = new ComboBox { HorizontalAlignment = HorizontalAlignment.Stretch };
             Grid.SetColumn(sentStatus, 1);
-            sentStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("StatusChoices"));
-            sentStatus.Bind(ComboBox.SelectedItemProperty, new Binding("SentStatus"));
+            sentStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("Statuses"));
+            sentStatus.Bind(ComboBox.SelectedItemProperty, new Binding("Sent"));
             grid.Children.Add(sentStatus);
 
             var sentDate = new TextBox { PlaceholderText = "AAAA-MM-GG" };
@@ -59,8 +59,8 @@ public partial class QsoEditWindow : Window
 
             var receivedStatus = new ComboBox { HorizontalAlignment = HorizontalAlignment.Stretch };
             Grid.SetColumn(receivedStatus, 4);
-            receivedStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("StatusChoices"));
-            receivedStatus.Bind(ComboBox.SelectedItemProperty, new Binding("ReceivedStatus"));
+            receivedStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("Statuses"));
+            receivedStatus.Bind(ComboBox.SelectedItemProperty, new Binding("Received"));
             grid.Children.Add(receivedStatus);
 
             var receivedDate = new TextBox { PlaceholderText = "AAAA-MM-GG" };
@@ -78,9 +78,9 @@ public partial class QsoEditWindow : Window
             send.Bind(Visual.IsVisibleProperty, new Binding("CanSend"));
             // The negated path disables the button while a send is running, so it can't be started
             // twice.
-            send.Bind(InputElement.IsEnabledProperty, new Binding("!IsSending"));
+            send.Bind(InputElement.IsEnabledProperty, new Binding("!Sending"));
             send.Classes.Add("send");
-            send.BindClass("sent", new Binding("IsSent"), null);
+            send.BindClass("sent", new Binding("AlreadySent"), null);
             // The provided value may be a binding or a plain value. A binding is attached so the
             // text follows its source, and any other value is set once.
             object sendText = new TExtension("edit.send").ProvideValue(services);
@@ -88,11 +88,11 @@ public partial class QsoEditWindow : Window
                 send.Bind(ContentControl.ContentProperty, sendTextBinding);
             else
                 send.Content = sendText;
-            send.Bind(ToolTip.TipProperty, new Binding("SendHint"));
+            send.Bind(ToolTip.TipProperty, new Binding("SendTip"));
             // SendCommand is not on the row item but on the DataContext of the enclosing
             // ItemsControl, so the binding climbs to that ancestor rather than using the row's own
             // DataContext.
-            send.Bind(Button.CommandProperty, new Binding("DataContext.SendCommand")
+            send.Bind(Button.CommandProperty, new Binding("DataContext.SendToServiceCommand")
             {
                 RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(ItemsControl) }
             });
@@ -109,10 +109,10 @@ public partial class QsoEditWindow : Window
                 TextWrapping = TextWrapping.Wrap,
                 FontSize = 12
             };
-            message.Bind(TextBlock.TextProperty, new Binding("SendMessage"));
-            message.Bind(Visual.IsVisibleProperty, new Binding("HasSendMessage"));
-            message.BindClass("ok", new Binding("SendSucceeded"), null);
-            message.BindClass("bad", new Binding("SendFailed"), null);
+            message.Bind(TextBlock.TextProperty, new Binding("Result"));
+            message.Bind(Visual.IsVisibleProperty, new Binding("HasResult"));
+            message.BindClass("ok", new Binding("ResultOk"), null);
+            message.BindClass("bad", new Binding("Failed"), null);
             row.Children.Add(message);
 
             return row;

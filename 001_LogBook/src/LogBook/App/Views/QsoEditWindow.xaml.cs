@@ -2,7 +2,7 @@ using Avalonia.Controls;
 using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
-using LogBook.App.DTO;
+using Avalonia.Controls.Templates;
 using LogBook.App.Services;
 using LogBook.App.ViewModels;
 using System;
@@ -14,6 +14,14 @@ namespace LogBook.App.Views;
 public partial class QsoEditWindow : Window
 {
     private QsoEditViewModel Vm => (QsoEditViewModel)DataContext!;
+
+    public QsoEditWindow()
+    {
+        InitializeComponent();
+        // Le righe di conferme e riferimenti sono costruite in codice (QsoEditWindow.axaml.cs e .2).
+        ConfirmationList.ItemTemplate = new FuncDataTemplate<ConfirmationEdit>((_, _) => (Control)ConfirmationRowTemplate.Build(null!));
+        ReferenceList.ItemTemplate = new FuncDataTemplate<ReferenceEdit>((_, _) => BuildReferenceRow());
+    }
 
     /// <summary>Opens the editor for a QSO; does nothing when it can't be loaded.</summary>
     public static async Task OpenAsync(Window owner, Guid id)

@@ -141,7 +141,7 @@ public partial class TimeShiftWindow : Window
         {
             return;
         }
-        var ok = await Dialogs.ConfirmAsync(this, L("shift.eachTitle"), F("shift.eachConfirm", plan.Count), destructive: true).ConfigureAwait(true);
+        var ok = await Dialogs.ConfirmAsync(this, L("shift.eachTitle"), F("shift.eachConfirm", plan.Count), cancelIsDefault: true).ConfigureAwait(true);
         if (!ok)
         {
             return;
@@ -265,7 +265,7 @@ public partial class TimeShiftWindow : Window
         }
         var p = _previewed.Value;
         var ok = await Dialogs.ConfirmAsync(this, L("shift.title"),
-            F("shift.confirm", p.count, p.minutes), destructive: true).ConfigureAwait(true);
+            F("shift.confirm", p.count, p.minutes), cancelIsDefault: true).ConfigureAwait(true);
         if (!ok)
         {
             return;

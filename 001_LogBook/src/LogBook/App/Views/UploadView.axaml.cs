@@ -28,7 +28,7 @@ public sealed class NotFoundRow
     public Guid? QsoId { get; init; }
 
     public bool Ignorable =>
-        Kind is MissKind.CallSuffix or MissKind.CallPrefix;
+        Kind is MissKind.Swl or MissKind.OwnCall;
 
     public required AdifRecord Record { get; init; }
 
