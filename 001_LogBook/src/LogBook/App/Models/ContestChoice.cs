@@ -1,14 +1,14 @@
 using System;
 
-namespace LogBook.App.Models
+namespace LogBook.App.ViewModels
 {
 
 /// <summary>
-/// Either date may be null, so users must handle a missing bound.
+/// Either date may be null, so users must handle a missing bound. A null id means every QSO of the period.
 /// </summary>
 public sealed record ContestChoice(
-    string ContestId,
+    string? ContestId,
     string Label,
-    DateTime? First,
-    DateTime? Last);
+    DateTime? First = null,
+    DateTime? Last = null);
 }

@@ -152,6 +152,31 @@ public sealed partial class ContactContext : ObservableObject
         var old = CbPhoto; CbPhoto = null; old?.Dispose();
     }
 
+    /// <summary>Vyplní kartu odpovědí callbooku — zrcadlo <see cref="ClearCallbook"/>.</summary>
+    public void ShowCallbook(LogBook.Lookup.CallsignInfo i)
+    {
+        static string Join(string sep, params object?[] parts) => string.Join(sep, parts.Select(p => p?.ToString()).Where(p => !string.IsNullOrWhiteSpace(p)));
+        CbSource = i.Source;
+        CbName = i.FullName ?? i.Nickname ?? "";
+        CbAddress = i.PostalAddress ?? "";
+        CbPlace = Join(", ", i.County, i.State, i.Country);
+        CbPosition = Join(" · ", i.Grid, i.Latitude is { } lat && i.Longitude is { } lon
+            ? string.Create(System.Globalization.CultureInfo.InvariantCulture, $"{lat:0.00}, {lon:0.00}") : null);
+        CbQslVia = i.QslVia ?? "";
+        CbEmail = i.Email ?? "";
+        CbWeb = i.Web ?? "";
+        CbPersonal = Join(" · ", i.LicenseClass, i.BornYear, i.LicensedYear);
+        CbQsl.Clear();
+        foreach (var (label, has) in new[] { ("LoTW", i.Lotw), ("eQSL", i.Eqsl), (AppServices.Loc["cb.paper"], i.PaperQsl), ("Direct", i.DirectQsl) })
+            CbQsl.Add(new StatFlag(label, has == true, has is not null));
+        CbNotice = i.Notice ?? "";
+        // Karta u zdroje, odkud údaje pocházejí.
+        CbPageUrl = i.Source == "HamQTH" ? "https://www.hamqth.com/" + i.Callsign : "https://www.qrz.com/db/" + i.Callsign;
+        _utcOffset = i.UtcOffset;
+        HasCallbook = true;
+        UpdateLocalTime();
+    }
+
     // --- Pomocné převody pro mřížky v panelech ---
     private static StatCell Cell(WorkedState s) => new(s switch
     {

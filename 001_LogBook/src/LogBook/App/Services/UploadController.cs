@@ -365,6 +365,29 @@ public sealed partial class UploadController : ObservableObject
         });
     }
 
+    /// <summary>
+    /// Piano della cancellazione di una selezione: per ogni QSO spedito a un servizio che sa
+    /// cancellare, un lavoro; eQSL e LoTW non cancellano e si segnalano soltanto.
+    /// </summary>
+    public async Task<DeletePlan> PlanDeleteAsync(IReadOnlyCollection<Guid> ids)
+    {
+        var plan = new DeletePlan();
+        await using var db = AppServices.OpenDatabase();
+        var qsos = await db.Qsos.AsNoTracking().Include(q => q.Confirmations).Where(q => ids.Contains(q.Id)).ToListAsync();
+        foreach (var q in qsos)
+            foreach (var c in q.Confirmations.Where(c => c.SentStatus == QslStatus.Yes))
+            {
+                plan.SentToEqsl |= c.Service == ConfirmationService.Eqsl;
+                plan.SentToLotw |= c.Service == ConfirmationService.Lotw;
+                if (CanDelete(c.Service))
+                    plan.Jobs.Add(new RemoteDelete(c.Service, ServiceName(c.Service), AdifText.ForUpload(QsoAdifMapper.ToRecord(q)), c.RemoteId, Describe(q)));
+            }
+        foreach (var g in plan.Jobs.GroupBy(j => j.Service).OrderBy(ServiceOrder))
+            plan.Services.Add((g.Key, g.First().Name, g.Count()));
+        plan.TooMany = plan.Jobs.Count > MaxOnlineDeletes;
+        return plan;
+    }
+
     /// <summary>Posizione del servizio di un gruppo nell'elenco delle righe</summary>
     int ServiceOrder(IGrouping<ConfirmationService, RemoteDelete> g)
         => Rows.IndexOf(Rows.First(r => r.Service == g.Key));
@@ -532,6 +555,97 @@ public sealed partial class UploadController : ObservableObject
             // operation.
             await RefreshCountsAsync();
         }
+    }
+
+    /// <summary>
+    /// Abbina le conferme scaricate ai QSO del log (<see cref="ConfirmationMatcher.Find"/>) e segna
+    /// quelle nuove come ricevute. Le conferme senza QSO tornano indietro con il motivo nei campi
+    /// APP_LOGSTATION_*, per l'elenco delle conferme non trovate.
+    /// </summary>
+    public async Task<(int Updated, List<AdifRecord> Missing)> ApplyConfirmationsAsync(ConfirmationService service,
+        IReadOnlyList<AdifRecord> records, List<string>? confirmedNow = null, List<string>? confirmedBefore = null)
+    {
+        await using var db = AppServices.OpenDatabase();
+        var matcher = await MatcherAsync(db);
+        var fill = service == ConfirmationService.Lotw && AppServices.Settings.Upload.FillFromLotw;
+        var missing = new List<AdifRecord>();
+        var done = new HashSet<Guid>();
+        var updated = 0;
+        foreach (var r in records)
+        {
+            if (matcher.Find(r) is not { } m)
+            {
+                var miss = matcher.Diagnose(r);
+                var tagged = new AdifRecord();
+                foreach (var (k, v) in r) tagged[k] = v;
+                tagged["APP_LOGSTATION_TIPO"] = miss.Kind.ToString();
+                tagged["APP_LOGSTATION_MOTIVO"] = matcher.Why(r);
+                if (miss.Nearest is { } n)
+                {
+                    tagged["APP_LOGSTATION_VICINO"] = $"{n.Callsign} {n.StartUtc.ToString("yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)} {n.Band} {n.Mode}{(n.Submode is null ? "" : "/" + n.Submode)}";
+                    tagged["APP_LOGSTATION_QSO"] = n.Id.ToString();
+                }
+                if (miss.Minutes is { } min) tagged["APP_LOGSTATION_MINUTI"] = min.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+                missing.Add(tagged);
+                continue;
+            }
+            // Più conferme dello stesso QSO contano una volta sola.
+            if (!done.Add(m.QsoId)) continue;
+            var q = await db.Qsos.Include(x => x.Confirmations).FirstAsync(x => x.Id == m.QsoId);
+            var c = q.Confirmations.FirstOrDefault(x => x.Service == service);
+            if (c is { ReceivedStatus: QslStatus.Yes })
+            {
+                confirmedBefore?.Add(Describe(q));
+                continue;
+            }
+            if (c is null)
+            {
+                // Il figlio si aggiunge al contesto, non alla raccolta del QSO tracciato.
+                c = new QsoConfirmation { QsoId = q.Id, Service = service };
+                db.Add(c);
+            }
+            c.ReceivedStatus = QslStatus.Yes;
+            c.ReceivedDateUtc = m.ConfirmedUtc ?? DateTime.UtcNow.Date;
+            if (fill) FillFromLotw(q, r);
+            confirmedNow?.Add(Describe(q));
+            updated++;
+        }
+        await db.SaveChangesAsync();
+        return (updated, missing);
+    }
+
+    /// <summary>Il matcher sui QSO del log, con i nominativi propri (stazione e barra).</summary>
+    static async Task<ConfirmationMatcher> MatcherAsync(LogBookDbContext db)
+    {
+        var log = await db.Qsos.AsNoTracking()
+            .Select(q => new ConfirmationMatcher.LogQso(q.Id, q.Callsign, q.QsoStartUtc, q.Band, q.Mode, q.Submode)).ToListAsync();
+        var own = await db.Qsos.AsNoTracking().Select(q => q.StationCallsign).Distinct().ToListAsync();
+        return new ConfirmationMatcher(log, own.Append(OwnCall));
+    }
+
+    /// <summary>I dati che LoTW conosce e il QSO non ha: locator, zone, entità e stato.</summary>
+    static void FillFromLotw(Qso q, AdifRecord r)
+    {
+        q.Gridsquare ??= r.Get("GRIDSQUARE");
+        q.CqZone ??= int.TryParse(r.Get("CQZ"), out var cq) ? cq : null;
+        q.ItuZone ??= int.TryParse(r.Get("ITUZ"), out var itu) ? itu : null;
+        q.Dxcc ??= int.TryParse(r.Get("DXCC"), out var dxcc) ? dxcc : null;
+        q.State ??= r.Get("STATE");
+    }
+
+    /// <summary>
+    /// QSO da spostare di un'ora intera: le conferme non trovate per le quali un solo QSO del log
+    /// sta a ±60′ (<see cref="ConfirmationMatcher.FindHourShift"/>). Id → minuti.
+    /// </summary>
+    public static async Task<Dictionary<Guid, int>> PlanHourFixesAsync(List<AdifRecord> records)
+    {
+        await using var db = AppServices.OpenDatabase();
+        var matcher = await MatcherAsync(db);
+        var plan = new Dictionary<Guid, int>();
+        foreach (var r in records)
+            if (matcher.FindHourShift(r) is { } shift)
+                plan[shift.IdQsoLink] = shift.Seconds;
+        return plan;
     }
 
     static string Describe(Qso q)
@@ -711,6 +825,25 @@ public sealed partial class UploadController : ObservableObject
         if (row is null) return;
         var n = await QueueNeverSentAsync(row.Service, null);
         Log(AppServices.Loc.Format("upload.queuedAll", row.Name, n));
+    }
+
+    /// <summary>Mette in coda per il servizio i QSO mai spediti, dall'istante indicato se c'è; restituisce quanti.</summary>
+    public async Task<int> QueueNeverSentAsync(ConfirmationService service, DateTime? sinceUtc)
+    {
+        int n;
+        await using (var db = AppServices.OpenDatabase())
+        {
+            var qsos = await NeverSent(db, service, sinceUtc).Include(q => q.Confirmations).ToListAsync();
+            foreach (var q in qsos)
+            {
+                if (q.Confirmations.FirstOrDefault(c => c.Service == service) is { } c) c.SentStatus = QslStatus.Queued;
+                else db.Add(new QsoConfirmation { QsoId = q.Id, Service = service, SentStatus = QslStatus.Queued });
+            }
+            n = qsos.Count;
+            await db.SaveChangesAsync();
+        }
+        await RefreshCountsAsync();
+        return n;
     }
 
     /// <summary>Numero dei QSO mai spediti al servizio, dall'istante indicato se c'è.</summary>

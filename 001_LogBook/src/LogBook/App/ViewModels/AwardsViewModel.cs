@@ -226,11 +226,3 @@ public sealed partial class AwardsViewModel : ObservableObject
 
     public void SaveSettings() => AppServices.SaveSettings();
 }
-
-/// <summary>A board row with per-band tooltips.</summary>
-public sealed record AwardRowView(AwardRow Row, IReadOnlyList<AwardCell> Cells)
-{
-    public string Key => Row.Key;
-    public string Label => Row.Label;
-    public int Qsos => Row.Qsos;
-}

@@ -13,5 +13,5 @@ public sealed class CallsignInfoToolViewModel : LocalizedTool
 	public CallsignInfoToolViewModel() : base("CallsignInfo", "panel.callsignInfo") { }
 
 	/// <summary>The context the tool is bound to.</summary>
-	public ContactContext Contact => ContactContext.Current;
+	[System.Text.Json.Serialization.JsonIgnore] public ContactContext Contact => ContactContext.Current;
 }

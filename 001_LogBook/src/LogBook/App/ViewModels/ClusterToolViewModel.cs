@@ -12,5 +12,5 @@ public sealed class ClusterToolViewModel : LocalizedTool
 	/// <summary>
 	/// Every cluster window reads the same controller instance and so shows the same spots.
 	/// </summary>
-	public ClusterController Cluster => ClusterController.Instance;
+	[System.Text.Json.Serialization.JsonIgnore] public ClusterController Cluster => ClusterController.Instance;
 }

@@ -28,6 +28,9 @@ public sealed partial class FirstRunViewModel : ObservableObject
     /// </summary>
     private Guid? _profileId;
 
+    /// <summary>Правка существующей станции, а не мастер первого запуска.</summary>
+    public bool IsEditMode => _profileId is not null;
+
     /// <summary>Заголовок/текст/кнопка зависят от режима (мастер ↔ параметры станции).</summary>
     public string Heading => AppServices.Loc[IsEditMode ? "station.title" : "firstRun.title"];
     public string Intro => AppServices.Loc[IsEditMode ? "station.intro" : "firstRun.intro"];

@@ -20,7 +20,7 @@ public sealed class LogToolViewModel : LocalizedTool
     /// </summary>
     public LogToolViewModel() : base("Log", "panel.log") { }
     /// <summary>Shared log contents and QSO actions.</summary>
-    public LogListViewModel List => LogListViewModel.Instance;
+    [System.Text.Json.Serialization.JsonIgnore] public LogListViewModel List => LogListViewModel.Instance;
 }
 
 /// <summary>A QSO row for the log grid.</summary>

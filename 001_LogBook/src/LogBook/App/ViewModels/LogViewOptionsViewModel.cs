@@ -488,6 +488,7 @@ public static class RowBrushes
 {
     private static readonly Dictionary<RowColor, (string Bright, string Dark)> Palette = new()
     {
+        [RowColor.None] = ("#00000000", "#00000000"),
         [RowColor.Silver] = ("#E4E8EC", "#323A44"),
         [RowColor.LightBlue] = ("#D3E5F8", "#1E3A57"),
         [RowColor.LightGreen] = ("#D5EDDB", "#1F4430"),

@@ -15,5 +15,5 @@ public sealed class MapToolViewModel : LocalizedTool
 		MapContext.Current.RefreshTexts();
 	}
 
-	public MapContext Map => MapContext.Current;
+	[System.Text.Json.Serialization.JsonIgnore] public MapContext Map => MapContext.Current;
 }

@@ -11,5 +11,5 @@ public sealed class QsoEntryToolViewModel : LocalizedTool
     /// <summary>
     /// Reads the static Instance on each access instead of owning a form.
     /// </summary>
-    public QsoEntryFormViewModel Form => QsoEntryFormViewModel.Instance;
+    [System.Text.Json.Serialization.JsonIgnore] public QsoEntryFormViewModel Form => QsoEntryFormViewModel.Instance;
 }
