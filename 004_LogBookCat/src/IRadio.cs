@@ -27,6 +27,8 @@ public enum RadioFunction { NoiseBlanker, NoiseReduction, Tuner }
 /// <summary>Interfaccia verso la radio, indipendente dall'app sopra.</summary>
 public interface IRadio : IAsyncDisposable
 {
+    /// <summary>Modello e collegamento, per l'operatore.</summary>
+    string Description { get; }
     Task OpenAsync(CancellationToken ct);
     Task<RadioState> ReadAsync(CancellationToken ct);
     Task SetFrequencyAsync(long hz, CancellationToken ct);
@@ -62,3 +64,13 @@ public interface IRadio : IAsyncDisposable
 
 /// <summary>Stato del collegamento con la radio.</summary>
 public enum RadioLinkStatus { Off = 0, Connecting = 1, Connected = 2, Lost = 3 }
+
+/// <summary>Quel che la radio riporta a ogni lettura.</summary>
+public sealed record RadioState(long VfoAHz, long? VfoBHz, RadioMode Mode, bool Data, bool? Split, bool? Transmitting)
+{
+    /// <summary>Modo da mostrare: "USB", con il Data "USB-D".</summary>
+    public string ModeText => Mode.ToString().ToUpperInvariant() + (Data ? "-D" : "");
+}
+
+/// <summary>Errore della radio o del collegamento, con un testo per l'operatore.</summary>
+public sealed class RadioException(string message, Exception? inner = null) : Exception(message, inner);

@@ -25,7 +25,7 @@ internal static partial class HamlibNative
     public const ulong ModeAm = 1UL << 0, ModeCw = 1UL << 1, ModeUsb = 1UL << 2, ModeLsb = 1UL << 3,
         ModeRtty = 1UL << 4, ModeFm = 1UL << 5, ModeWfm = 1UL << 6, ModeCwr = 1UL << 7, ModeRttyr = 1UL << 8,
         ModeAms = 1UL << 9, ModePktLsb = 1UL << 10, ModePktUsb = 1UL << 11, ModePktFm = 1UL << 12,
-        ModePktAm = 1UL << 22, ModeDstar = 1UL << 17;
+        ModePktAm = 1UL << 22, ModeDstar = 1UL << 24;
 
     /// <summary>Unione C dei valori di livello (int e float sovrapposti).</summary>
     [StructLayout(LayoutKind.Explicit, Size = 16)]
@@ -130,6 +130,21 @@ internal static partial class HamlibNative
     // ── catalogo rig_list_foreach (callback non gestito) ─
 
     private static List<HamlibModel>? _collect;
+
+    /// <summary>Tutti i modelli dei backend, ordinati per costruttore e nome.</summary>
+    public static unsafe List<HamlibModel> Models()
+    {
+        lock (typeof(HamlibNative))
+        {
+            _collect = [];
+            rig_load_all_backends();
+            rig_list_foreach(&OnModel, 0);
+            var list = _collect;
+            _collect = null;
+            list.Sort((a, b) => string.Compare(a.Display, b.Display, StringComparison.OrdinalIgnoreCase));
+            return list;
+        }
+    }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(System.Runtime.CompilerServices.CallConvCdecl)])]
     private static int OnModel(nint caps, nint data)

@@ -19,7 +19,7 @@ public sealed class HamlibRadio : IRadio
     const int VfoOpTune = 2048;
     const ulong ModeAm = 1, ModeCw = 2, ModeUsb = 4, ModeLsb = 8, ModeRtty = 16, ModeFm = 32, ModeWFm = 64,
         ModeCwR = 128, ModeRttyR = 256, ModeAms = 512, ModeLsbData = 1024, ModeUsbData = 2048, ModeFmData = 4096,
-        ModeDv = 131072, ModeAmData = 4194304;
+        ModeDv = 16777216, ModeAmData = 4194304;
 
     readonly int _model;
     readonly string _port;

@@ -33,6 +33,11 @@ public static class Civ {
       return f;
    }
    /// <summary>
+   /// Frame with the optional sub-command placed before the data.
+   /// </summary>
+   public static byte[] Compose(byte to, byte from, byte cmd, byte? sub, byte[] data) =>
+      Frame(to, from, cmd, sub is { } s ? [s, .. data] : data);
+   /// <summary>
    /// Ten digits packed two per byte, least significant pair first. For example, 14074000 Hz gives
    /// 00 40 07 14 00.
    /// </summary>

@@ -109,6 +109,9 @@ public sealed class OmniRigRadio : IRadio, IAsyncDisposable
 
     public Task SetTxFrequencyAsync(long hz, CancellationToken ct) => Do(rig => rig.FreqB = (int)hz);
 
+    /// <summary>OmniRig non dà il livello S.</summary>
+    public Task<int?> ReadSMeterAsync(CancellationToken ct) => Task.FromResult<int?>(null);
+
     private Task Do(Action<dynamic> a)
     {
         if (_rig == null) throw new RadioException("Radio non aperta");

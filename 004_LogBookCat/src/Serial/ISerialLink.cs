@@ -9,6 +9,8 @@ public interface ISerialLink : IDisposable
     int Read(byte[] buffer, int offset, int count);
     /// <summary>Scrive <paramref name="count"/> byte del buffer.</summary>
     void Write(byte[] buffer, int offset, int count);
+    /// <summary>Scrive tutto il buffer.</summary>
+    void Write(byte[] buffer) => Write(buffer, 0, buffer.Length);
     /// <summary>Scarta il buffer di ricezione del sistema operativo.</summary>
     void DiscardInput();
 }
