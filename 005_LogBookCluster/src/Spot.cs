@@ -16,7 +16,7 @@ using static System.Globalization.CultureInfo;
 public sealed record Spot(string Spotter, long FrequencyHz, string Callsign,
                           string Comment, DateTime TimeUtc, string? SpotterLocator)
 {
-    public string Band => BandPlan.FromFrequency(FrequencyHz);
+    public string? Band => BandPlan.FromFrequency(FrequencyHz);
 
     /// <summary>
     /// Mode from the comment, falling back to the well-worked FT8/FT4/CW

@@ -130,11 +130,12 @@ internal static partial class HamlibNative
     // ── catalogo rig_list_foreach (callback non gestito) ─
 
     private static List<HamlibModel>? _collect;
+    private static readonly Lock _collectLock = new();
 
     /// <summary>Tutti i modelli dei backend, ordinati per costruttore e nome.</summary>
     public static unsafe List<HamlibModel> Models()
     {
-        lock (typeof(HamlibNative))
+        lock (_collectLock)
         {
             _collect = [];
             rig_load_all_backends();
