@@ -386,12 +386,12 @@ public sealed partial class ClusterController : ObservableObject
         if (Client.Status != _lastStatus)
         {
             var change = $"{_lastStatus} → {Client.Status}";
-            if (Client.Status == ClusterStatus.Failed) Diag.Error(Area, change + " · " + Client.Error, null);
+            if (Client.Status == ClusterStatus.Lost) Diag.Error(Area, change + " · " + Client.Error, null);
             else Diag.Info(Area, change);
             _lastStatus = Client.Status;
         }
         var loc = AppServices.Loc;
-        IsActive = Client.Status != ClusterStatus.Disconnected;
+        IsActive = Client.Status != ClusterStatus.Off;
         IsConnected = Client.Status == ClusterStatus.Connected;
         // Before the first connection the client has no node, so the selected one is shown.
         var node = Client.Node?.Name ?? SelectedNode!.Name;
@@ -399,7 +399,7 @@ public sealed partial class ClusterController : ObservableObject
         {
             ClusterStatus.Connected => loc.Format("cluster.connected", node, Login),
             ClusterStatus.Connecting => loc.Format("cluster.connecting", node),
-            ClusterStatus.Failed => loc.Format("cluster.lost", node, Client.Error ?? ""),
+            ClusterStatus.Lost => loc.Format("cluster.lost", node, Client.Error ?? ""),
             _ => loc["cluster.off"]
         };
     }

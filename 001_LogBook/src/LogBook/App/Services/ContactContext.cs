@@ -199,6 +199,23 @@ public sealed partial class ContactContext : ObservableObject
         _ => "HamQTH"
     };
 
+    /// <summary>Statistiky entity: řádky služeb, mřížka pásem × druhů provozu a značky ze stejného čtverce.</summary>
+    public void ShowStats(WorkedSummary stats, string? band, string? modeClass)
+    {
+        BandHeader = string.IsNullOrEmpty(band) ? "—" : band;
+        ModeHeader = modeClass ?? "—";
+        Services.Clear();
+        foreach (var (service, entity, onBand, inMode) in stats.Services)
+            Services.Add(new ServiceRow(ServiceName(service), Cell(entity), Cell(onBand), Cell(inMode)));
+        BandGrid.Clear();
+        foreach (var (mode, cells) in stats.Grid)
+            BandGrid.Add(new BandRow(mode, cells.Select(c => Cell(c.State) with { ThisCallsign = c.ThisCall }).ToList()));
+        Flags.Clear();
+        foreach (var call in stats.SquareCalls)
+            Flags.Add(new StatFlag(call, string.Equals(call, Callsign, StringComparison.OrdinalIgnoreCase), true));
+        HasStats = true;
+    }
+
     /// <summary>Řádek historie ze záznamu QSO.</summary>
     public static HistoryRow ToRow(Qso q) => new(q.QsoStartUtc.ToString("yyyy-MM-dd HH:mm"),
         q.Band, ModeCatalog.DisplayName(q.Mode, q.Submode), $"{q.RstSent}/{q.RstRcvd}", q.Callsign);

@@ -49,7 +49,7 @@ public sealed partial class RadioController : ObservableObject
     public bool IsConfigured => AppServices.Settings.Cat.Backend != CatBackend.None;
 
     /// <summary>Il collegamento non è spento: collegata, in collegamento o in errore.</summary>
-    public bool IsActive => Status != RadioLinkStatus.Disabled;
+    public bool IsActive => Status != RadioLinkStatus.Off;
 
     /// <summary>Lo stato, al modo in cui l'operatore lo legge. Include la descrizione della radio,
     /// per sapere con quale modello si sta parlando.</summary>
@@ -61,7 +61,7 @@ public sealed partial class RadioController : ObservableObject
             {
                 RadioLinkStatus.Connected => AppServices.Loc.Format("radio.connected", Service.Description ?? ""),
                 RadioLinkStatus.Connecting => AppServices.Loc.Format("radio.connecting", Service.Description ?? ""),
-                RadioLinkStatus.Error => AppServices.Loc.Format("radio.lost", Service.Error ?? ""),
+                RadioLinkStatus.Lost => AppServices.Loc.Format("radio.lost", Service.Error ?? ""),
                 _ => AppServices.Loc[IsConfigured ? "radio.off" : "radio.notConfigured"],
             };
             // The server part is appended only while the server is running.
@@ -234,12 +234,12 @@ public sealed partial class RadioController : ObservableObject
         if (_bandMemory.TryGetValue(band, out long seen)) return seen;
         if (string.Equals(formMode, "FT4", StringComparison.OrdinalIgnoreCase)
             && BandPlan.Ft4Frequency(band) is { } ft4) return ft4;
-        // An unknown or missing mode falls back to an RST report.
-        ModeCatalog.ReportKind kind = (formMode is null ? null : ModeCatalog.Find(formMode))?.Report ?? ModeCatalog.ReportKind.Rst;
-        // Soundcard digital modes always use DigitalPower; other modes whose catalog entry says
-        // DigitalPower are treated as Rst.
-        if (RadioModes.IsSoundcardDigital(formMode)) kind = ModeCatalog.ReportKind.DigitalPower;
-        else if (kind == ModeCatalog.ReportKind.DigitalPower) kind = ModeCatalog.ReportKind.Rst;
+        // An unknown or missing mode falls back to an RST (Cw) report.
+        ModeCatalog.ReportKind kind = (formMode is null ? null : ModeCatalog.Find(formMode))?.Report ?? ModeCatalog.ReportKind.Cw;
+        // Soundcard digital modes always use Digital; other modes whose catalog entry says
+        // Digital are treated as Cw.
+        if (RadioModes.IsSoundcardDigital(formMode)) kind = ModeCatalog.ReportKind.Digital;
+        else if (kind == ModeCatalog.ReportKind.Digital) kind = ModeCatalog.ReportKind.Cw;
 
         return BandPlan.TypicalFrequency(band, kind);
     }
@@ -271,7 +271,7 @@ public sealed partial class RadioController : ObservableObject
         if (Service.Status != Status)
         {
             string passaggio = $"{Status} → {Service.Status}" + (Service.Description is { } d ? " · " + d : "");
-            if (Service.Status == RadioLinkStatus.Error) Diag.Error(Area, passaggio + " · " + Service.Error);
+            if (Service.Status == RadioLinkStatus.Lost) Diag.Error(Area, passaggio + " · " + Service.Error);
             else Diag.Info(Area, passaggio);
         }
         Status = Service.Status;

@@ -64,7 +64,7 @@ public sealed partial class StationBarViewModel : ObservableObject
 	public bool IsSplit => Radio.State?.Split == true;
 
 	public bool RadioConnected => Radio.IsConnected;
-	public bool RadioTrouble => Radio.Status == RadioLinkStatus.Failed || Radio.CommandError is not null;
+	public bool RadioTrouble => Radio.Status == RadioLinkStatus.Lost || Radio.CommandError is not null;
 
 	// A live error from the last command takes the place of the link summary.
 	public string RadioStatus => Radio.CommandError is { } error && Radio.IsConnected
