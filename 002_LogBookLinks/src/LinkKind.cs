@@ -1,7 +1,6 @@
 using System.Net.Sockets;
 using LogBook.Core;
 using LogBook.Core.Adif;
-using LogBook.Core.Config;
 
 namespace LogBook.Links;
 

@@ -105,7 +105,7 @@ public sealed partial class Eqsl(
     }
 
     /// <summary>Attesa leggera che verifica credenziali e raggiungibilità.</summary>
-    public async Task TestAsync(CancellationToken ct)
+    public async Task TestAsync(CancellationToken ct = default)
     {
         Check();
         var page = await OnlineHttp.GetAsync(http, InboxUrl(DateTime.UtcNow.AddDays(1)), Name, ct);

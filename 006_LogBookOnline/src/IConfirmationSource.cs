@@ -17,5 +17,5 @@ public interface IConfirmationSource
 
     /// <summary>Scarica i QSO del log presso il servizio. <paramref name="sinceUtc"/> è un
     /// suggerimento per la delta query (QSO ricevuti dopo): la fonte può anche ignorarlo.</summary>
-    Task<IReadOnlyList<AdifRecord>> DownloadAsync(DateTime? sinceUtc, CancellationToken ct);
+    Task<IReadOnlyList<AdifRecord>> DownloadAsync(DateTime? sinceUtc, CancellationToken ct = default);
 }

@@ -12,7 +12,7 @@ public interface IQsoUploader
     /// The implementations shown return a failed result for missing credentials instead of
     /// throwing.
     /// </summary>
-    Task<UploadResult> UploadAsync(AdifRecord qso, CancellationToken ct);
+    Task<UploadResult> UploadAsync(AdifRecord qso, CancellationToken ct = default);
 }
 
 /// <summary>
@@ -25,7 +25,7 @@ public interface IQsoDeleter
     /// In the implementations shown, a contact the service cannot find becomes a Missing result,
     /// kept apart from a failure.
     /// </summary>
-    Task<UploadResult> DeleteAsync(AdifRecord qso, string remoteId, CancellationToken ct);
+    Task<UploadResult> DeleteAsync(AdifRecord qso, string remoteId, CancellationToken ct = default);
 }
 
 /// <summary>Uploader in grado di sostituire il record di un QSO già inviato.</summary>
@@ -34,7 +34,7 @@ public interface IQsoReplacer
     /// <summary>Sostituisce il record precedentemente inviato con quello attuale.
     /// <paramref name="keyChanged"/> = i campi chiave sono cambiati rispetto all'invio registrato
     /// (il servizio deve individuare il vecchio record dai campi con cui era stato inviato).</summary>
-    Task<UploadResult> ReplaceAsync(AdifRecord qso, string remoteId, bool keyChanged, CancellationToken ct);
+    Task<UploadResult> ReplaceAsync(AdifRecord qso, string remoteId, bool keyChanged, CancellationToken ct = default);
 }
 
 /// <summary>
@@ -46,7 +46,7 @@ public interface IBulkUploader
     int BulkThreshold { get; }
 
     Task<IReadOnlyList<UploadResult>> UploadBulkAsync(
-        IReadOnlyList<AdifRecord> qsos, CancellationToken ct);
+        IReadOnlyList<AdifRecord> qsos, CancellationToken ct = default);
 }
 
 /// <summary>
@@ -59,5 +59,5 @@ public interface IBatchUploader
     /// <summary>
     /// One outcome covers the whole block, so a failure cannot be traced to a single contact.
     /// </summary>
-    Task<UploadResult> UploadAsync(IReadOnlyList<AdifRecord> qsos, CancellationToken ct);
+    Task<UploadResult> UploadAsync(IReadOnlyList<AdifRecord> qsos, CancellationToken ct = default);
 }

@@ -17,7 +17,7 @@ public sealed partial class Lotw(
     string? stationLocation,
     string? user,
     string? password,
-    string? ownCall) : IBatchUploader, IConfirmationSource
+    string? ownCall = null) : IBatchUploader, IConfirmationSource
 {
     public const string ReportUrl = "https://lotw.arrl.org/lotwuser/lotwreport.adi";
 
@@ -137,7 +137,7 @@ public sealed partial class Lotw(
         return (code, output);
     }
 
-    public async Task<IReadOnlyList<AdifRecord>> DownloadAsync(DateTime? sinceUtc, CancellationToken ct)
+    public async Task<IReadOnlyList<AdifRecord>> DownloadAsync(DateTime? sinceUtc, CancellationToken ct = default)
     {
         if (string.IsNullOrWhiteSpace(user) || string.IsNullOrEmpty(password))
             throw new OnlineServiceException("LoTW: utente o password del sito mancanti");

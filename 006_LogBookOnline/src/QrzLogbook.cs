@@ -159,7 +159,7 @@ namespace LogBook.Online
                                && (band.Length == 0 || string.IsNullOrEmpty(QsoMatch.Band(r.Get("BAND"))) || QsoMatch.Band(r.Get("BAND")) == band))
                    .Select(r => r.Get("APP_QRZLOG_LOGID")).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x))?.Trim();
 
-        public async Task<string> StatusAsync(CancellationToken ct)
+        public async Task<string> StatusAsync(CancellationToken ct = default)
         {
             var d = await CallAsync(new() { ["ACTION"] = "STATUS" }, ct);
             if (!(d.GetValueOrDefault("RESULT") ?? "").Equals("OK", StringComparison.OrdinalIgnoreCase))
