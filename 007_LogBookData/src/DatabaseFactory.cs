@@ -1,8 +1,11 @@
+using System.Data.Common;
+using System.Text.RegularExpressions;
 using LogBook.Core.Domain;
 using LogBook.Data.Repositories;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Design;
+using Microsoft.EntityFrameworkCore.Diagnostics;
 using MySql.EntityFrameworkCore.Extensions;
 
 namespace LogBook.Data;
@@ -30,12 +33,25 @@ public static class DatabaseFactory
     public static DbContextOptions<MySqlLogBookDbContext> MySqlOptions(MySqlTarget target) =>
         new DbContextOptionsBuilder<MySqlLogBookDbContext>()
             .UseMySQL(MySqlServer.ConnectionString(target, true))
+            .AddInterceptors(new MariaDbFix())
             .Options;
 
     public static LogBookDbContext CreateMySql(MySqlTarget target) => new MySqlLogBookDbContext(MySqlOptions(target));
 
     /// <summary>Bring a database to the current schema version.</summary>
     public static void EnsureUpToDate(LogBookDbContext db) => db.Database.Migrate();
+}
+
+/// <summary>MariaDB with Oracle's provider: GET_LOCK answers NULL to a timeout of -1 and an INT where a BIGINT is read
+/// (a wide constant widens it), and DELETE takes no alias on its one table; both are rewritten to forms MySQL also reads.</summary>
+internal sealed class MariaDbFix : DbCommandInterceptor
+{
+    public override DbCommand CommandInitialized(CommandEndEventData eventData, DbCommand command)
+    {
+        command.CommandText = Regex.Replace(command.CommandText.Replace("GET_LOCK('__EFMigrationsLock',-1)",
+            "GET_LOCK('__EFMigrationsLock',3600) + 0 * 4294967296"), @"^DELETE FROM (`\w+`) AS (`\w+`)", "DELETE $2 FROM $1 AS $2");
+        return command;
+    }
 }
 
 /// <summary>Design-time factory used by <c>dotnet ef migrations add</c>.</summary>

@@ -92,3 +92,6 @@ public sealed record MySqlTarget(string Host, int Port, string User, string Pass
 
 /// <summary>One database in a MySQL/MariaDB server's listing.</summary>
 public sealed record ServerDatabase(string Name, DatabaseContent Content, long Qsos);
+
+/// <summary>What a server database holds, as DescribeAsync reads it from its tables.</summary>
+public enum DatabaseContent { Empty, LogBook, Log4Om, Hrd, Other }
