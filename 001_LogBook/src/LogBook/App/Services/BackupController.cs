@@ -7,6 +7,7 @@ using Avalonia.Threading;
 using LogBook.App.ViewModels;
 using LogBook.Core.Diagnostics;
 using LogBook.Core.Localization;
+using LogBook.Core.Settings;
 using LogBook.Data;
 using LogBook.Data.Repositories;
 

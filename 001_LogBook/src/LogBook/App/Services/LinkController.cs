@@ -87,7 +87,7 @@ public sealed partial class LinkController : ObservableObject
             (LinkKind.AdifUdp, links.AdifUdp),
             (LinkKind.Wsjtx,   links.Wsjtx),
             (LinkKind.N1mm,    links.N1mm),
-            (LinkKind.Tcp,     links.Tcp),
+            (LinkKind.N3fjpTcp, links.Tcp),
         })
         {
             // Disabled ports and ports outside 1–65535 are skipped. A listener that fails to start

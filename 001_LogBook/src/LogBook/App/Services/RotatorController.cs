@@ -282,7 +282,7 @@ public sealed partial class RotatorController : ObservableObject
     /// <summary>Quanto ruotare: l'azimut dalla stazione al nominativo, con le stesse posizioni delle mappe.</summary>
     public static double? BearingTo(string callsign, string? locator = null)
     {
-        var home = MapContext.HomeFor();
+        var home = MapContext.HomeFor(null);
         var target = MapContext.TargetFor(callsign, locator);
         return home is null || target is null ? null
             : GreatCircle.BearingDeg(home.Lat, home.Lon, target.Lat, target.Lon);

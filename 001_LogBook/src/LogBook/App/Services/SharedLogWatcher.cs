@@ -1,5 +1,4 @@
 using Avalonia.Threading;
-using LogBook.Core.Export;
 using LogBook.Data;
 using Microsoft.EntityFrameworkCore;
 

@@ -186,7 +186,7 @@ public sealed partial class UploadController
             try
             {
                 r = (conf.ResendFrom is not null && client is IQsoReplacer replacer)
-                    ? await replacer.ReplaceAsync(record, conf.RemoteId!, keepExisting: conf.ResendFrom != UploadKey.Of(q))
+                    ? await replacer.ReplaceAsync(record, conf.RemoteId!, keyChanged: conf.ResendFrom != UploadKey.Of(q))
                     : await client2.UploadAsync(record);
             }
             catch (OnlineServiceException ex)

@@ -267,7 +267,7 @@ public sealed partial class UploadController : ObservableObject
                 else if (client is IQsoReplacer replace
                     && conf is { SentStatus: QslStatus.Yes or QslStatus.Queued, RemoteId: { Length: > 0 } })
                     result = await replace.ReplaceAsync(record, conf.RemoteId!,
-                        keepExisting: (conf.ResendFrom ?? originalKey) != UploadKey.Of(q));
+                        keyChanged: (conf.ResendFrom ?? originalKey) != UploadKey.Of(q));
                 else
                     result = await ((IQsoUploader)client).UploadAsync(record);
             }

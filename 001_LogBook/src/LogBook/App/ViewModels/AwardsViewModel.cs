@@ -194,13 +194,13 @@ public sealed partial class AwardsViewModel : ObservableObject
         foreach (AwardRow row in _result.Rows)
         {
             if (ShowIndex == 1 && row.State != WorkedState.NotWorked) continue;
-            if (ShowIndex == 2 && row.State != WorkedState.NotConfirmed) continue;
+            if (ShowIndex == 2 && row.State != WorkedState.Worked) continue;
             if (ShowIndex == 3 && row.State != WorkedState.Confirmed) continue;
             // The search text is trimmed and matches the key or the label, ignoring case.
             if (q.Length > 0 && !row.Key.Contains(q, StringComparison.OrdinalIgnoreCase) && !row.Label.Contains(q, StringComparison.OrdinalIgnoreCase)) continue;
             // The index into Bands assumes row.Bands uses the same band order as
             // AwardEngine.Bands.
-            List<AwardCell> cells = row.Bands.Select((s, i) => new AwardCell(s, $"{Bands[i]}: {loc[s == WorkedState.Confirmed ? "award.confirmed" : s == WorkedState.NotConfirmed ? "award.worked" : "award.notWorked"]}")).ToList();
+            List<AwardCell> cells = row.Bands.Select((s, i) => new AwardCell(s, $"{Bands[i]}: {loc[s == WorkedState.Confirmed ? "award.confirmed" : s == WorkedState.Worked ? "award.worked" : "award.notWorked"]}")).ToList();
             Rows.Add(new(row, cells));
         }
     }
@@ -222,7 +222,7 @@ public sealed partial class AwardsViewModel : ObservableObject
     /// <summary>
     /// Not worked exports as an empty field, so only W and C appear in the file.
     /// </summary>
-    internal static string BandLetter(WorkedState s) => s == WorkedState.Confirmed ? "C" : s == WorkedState.NotConfirmed ? "W" : "";
+    internal static string BandLetter(WorkedState s) => s == WorkedState.Confirmed ? "C" : s == WorkedState.Worked ? "W" : "";
 
     public void SaveSettings() => AppServices.SaveSettings();
 }

@@ -31,6 +31,6 @@ public sealed partial class LogbookRow : ObservableObject
         // && binds tighter than ||. A matching MySQL log is current only when FallbackReason is
         // null, but a matching SQLite log is current either way.
         IsCurrent = Entry.SameLog(AppServices.CurrentLog()) && AppServices.FallbackReason == null
-                    || Entry.Kind == DatabaseKind.Sqlite && Entry.SameLog(AppServices.CurrentLog());
+                    || Entry.Kind == DatabaseKind.Local && Entry.SameLog(AppServices.CurrentLog());
     }
 }

@@ -32,7 +32,7 @@ public sealed partial class LogbooksViewModel : ObservableObject
     }
 
     public bool NotBusy => !Busy;
-    public bool CanImport => SelectedDatabase?.Database.Content is DatabaseContent.Log4OM or DatabaseContent.Hrd;
+    public bool CanImport => SelectedDatabase?.Database.Content is DatabaseContent.Log4Om or DatabaseContent.Hrd;
     public bool CanUseDatabase => SelectedDatabase?.Database.Content is DatabaseContent.Empty or DatabaseContent.LogBook;
 
     public string Intro => Loc["logs.intro"];
@@ -122,7 +122,7 @@ public sealed partial class LogbooksViewModel : ObservableObject
         {
             DatabaseContent.Empty => Loc["logs.dbEmpty"],
             DatabaseContent.LogBook => Loc.Format("logs.dbLogBook", d.Qsos),
-            DatabaseContent.Log4OM => Loc.Format("logs.dbLog4Om", d.Qsos),
+            DatabaseContent.Log4Om => Loc.Format("logs.dbLog4Om", d.Qsos),
             DatabaseContent.Hrd => Loc.Format("logs.dbHrd", d.Qsos),
             _ => Loc["logs.dbOther"],
         };
@@ -232,7 +232,7 @@ public sealed partial class LogbooksViewModel : ObservableObject
         {
             DatabaseContent.Empty => Loc.Format("logs.itemEmpty", d.Name),
             DatabaseContent.LogBook => Loc.Format("logs.itemLogBook", d.Name, d.Qsos),
-            DatabaseContent.Log4OM => Loc.Format("logs.itemLog4Om", d.Name, d.Qsos),
+            DatabaseContent.Log4Om => Loc.Format("logs.itemLog4Om", d.Name, d.Qsos),
             DatabaseContent.Hrd => Loc.Format("logs.itemHrd", d.Name, d.Qsos),
             _ => Loc.Format("logs.itemOther", d.Name),
         };
@@ -317,7 +317,7 @@ public sealed partial class LogbooksViewModel : ObservableObject
         return new LogbookEntry
         {
             Name = Name.Trim().Length > 0 ? Name.Trim() : Path.GetFileNameWithoutExtension(SqlitePath),
-            Kind = DatabaseKind.Sqlite,
+            Kind = DatabaseKind.Local,
             SqlitePath = Path.GetFullPath(SqlitePath.Trim()),
         };
     }
@@ -441,7 +441,7 @@ public sealed partial class LogbooksViewModel : ObservableObject
     public async Task<ImportResult?> ImportSelectedAsync()
     {
         var src = SelectedDatabase?.Database;
-        if (src is not { Content: DatabaseContent.Log4OM or DatabaseContent.Hrd })
+        if (src is not { Content: DatabaseContent.Log4Om or DatabaseContent.Hrd })
             return null;
 
         Busy = true;

@@ -43,7 +43,7 @@ public sealed class AwardRowView
     /// </summary>
     public bool IsWorked => Row.State == WorkedState.Worked;
     public bool IsConfirmed => Row.State == WorkedState.Confirmed;
-    public bool IsMissing => Row.State == WorkedState.Missing;
+    public bool IsMissing => Row.State == WorkedState.NotWorked;
     public string QsoText { get; }
     public IReadOnlyList<AwardCell> Cells { get; }
     public AwardRow Row { get; }

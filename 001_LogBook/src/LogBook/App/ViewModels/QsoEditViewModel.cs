@@ -369,7 +369,7 @@ public sealed partial class QsoEditViewModel : ObservableObject
         q.QsoEndUtc = end ?? start;
         q.FrequencyHz = hz;
         q.FrequencyRxHz = rx;
-        q.BandRx = rx is { } r ? BandPlan.FromFrequency(r) : null;
+        q.BandRx = rx is { } rxHz ? BandPlan.FromFrequency(rxHz) : null;
         q.Band = Band;
         var (newMode, newSub) = LogBook.Core.Domain.ModeCatalog.Find(Mode) is { } m
                 ? (m.Mode, m.Submode)
@@ -582,7 +582,7 @@ public sealed partial class QsoEditViewModel : ObservableObject
             if (c.SentVia.Trim().Length == 0) c.SentVia = "E";
             c.JustSent = true;
             if (!string.IsNullOrWhiteSpace(res.RemoteId)) c.RemoteId = res.RemoteId;
-            c.Result = (res.Outcome == UploadOutcome.AlreadyInLog ? L("edit.sentDupe") : L("edit.sentOk"))
+            c.Result = (res.Outcome == UploadOutcome.Duplicate ? L("edit.sentDupe") : L("edit.sentOk"))
                        + (res.Message.Length > 0 ? " · " + res.Message : "");
         }
         catch (Exception ex)

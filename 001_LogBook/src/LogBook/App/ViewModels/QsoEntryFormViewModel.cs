@@ -871,7 +871,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             var rows = await db.Qsos
                 .AsNoTracking()
                 .Where(q => q.Id != skip &&
-                    (dxcc is null
+                    (dxcc == null
                         ? q.Country == name
                         : q.Dxcc == dxcc || (q.Dxcc == null && q.Country == name)))
                 .Select(q => new { q.Id, q.Callsign, q.Band, q.Mode, q.Gridsquare })

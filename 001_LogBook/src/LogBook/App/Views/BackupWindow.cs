@@ -216,7 +216,7 @@ public partial class BackupWindow : Window
         // anything else reports that no log is included.
         string what = info.HasLog
             ? loc.Format("backup.infoLog", info.LogQsos)
-            : info.DatabaseKind == DatabaseKind.Mysql
+            : info.DatabaseKind == DatabaseKind.MySql
                 ? loc.Format("backup.infoServer", info.Server)
                 : loc["backup.infoNoLog"];
 

@@ -206,7 +206,7 @@ public partial class LogView : UserControl
     private void PaintRow(DataGridRow row) {
         var options = AppServices.Settings.LogView;
         // Odd indexes are the stripe rows: the second, fourth and so on.
-        bool alternate = options.RowStyle == RowStyle.ZebraStripes && row.Index % 2 == 1;
+        bool alternate = options.RowStyle == RowStyle.Alternate && row.Index % 2 == 1;
         if (options.RowColor == RowColor.Custom) {
             var c = options.Custom;
             row.Background = RowBrushes.Parse(alternate ? c.AlternateBack : c.NormalBack, Colors.Transparent);
@@ -218,10 +218,10 @@ public partial class LogView : UserControl
 
         // Theme-dependent brushes are why a theme change repaints all rows.
         bool dark = ActualThemeVariant == ThemeVariant.Dark;
-        // ColorsOnAllDates paints every row unless the colour is None; any other style paints only
+        // Uniform paints every row unless the colour is None; any other style paints only
         // the stripe rows.
         bool paint = options.RowStyle switch {
-            RowStyle.ColorsOnAllDates => options.RowColor != RowColor.None,
+            RowStyle.Uniform => options.RowColor != RowColor.None,
             _ => alternate,
         };
         row.Background = paint ? RowBrushes.For(options.RowColor, dark) : Brushes.Transparent;

@@ -199,7 +199,7 @@ public partial class MainWindow : Window
             || heading < 0 || heading > 360)
             return;
         // Not awaited: the flyout closes while the rotator turns.
-        RotatorController.Instance.TurnAsync(heading);
+        RotatorController.Instance.TurnAsync(heading, false);
         FlyoutBase.GetAttachedFlyout(AntennaDisplay)?.Hide();
     }
 
