@@ -64,7 +64,7 @@ public static class QsoAdifMapper
     ];
 
     /// <summary>The QSL and upload status, date and via fields: this log's own state, not the contact's.</summary>
-    public static readonly HashSet<string> ConfirmationFields =
+    internal static readonly HashSet<string> ConfirmationFields =
         Services.SelectMany(s => s.All).ToHashSet(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>Fields read into a column or a confirmation; the others are references or extras.</summary>
