@@ -7,7 +7,7 @@ namespace LogBook.Core.Validation;
 /// optional country prefix before a slash and designators (/P, /MM, /QRP…) after it.</summary>
 public static partial class CallsignValidator
 {
-    [GeneratedRegex(@"^([A-Z0-9]{1,4}/)?[A-Z0-9]{1,3}[0-9][A-Z0-9]{0,3}[A-Z](/[A-Z0-9]{1,4})*$")]
+    [GeneratedRegex(@"^([A-Z0-9]{1,4}/)?[A-Z0-9]{1,3}[0-9][A-Z0-9]{0,4}[A-Z](/[A-Z0-9]{1,4})*$")]
     private static partial Regex Pattern();
 
     /// <summary>Trimmed and upper-cased.</summary>

@@ -11,6 +11,7 @@ public class ValidationTests
         Assert.True(CallsignValidator.IsValid("k1abc"));
         Assert.True(CallsignValidator.IsValid("PA/K1ABC/P"));
         Assert.True(CallsignValidator.IsValid("3DA0RU"));
+        Assert.True(CallsignValidator.IsValid("OE2008XYZ"));
         Assert.False(CallsignValidator.IsValid("ABC"));
         Assert.False(CallsignValidator.IsValid("K1ABC//"));
         Assert.False(CallsignValidator.IsValid(null));
