@@ -34,7 +34,7 @@ public sealed class CallbookService
     public bool HasCallbooks => _books.Count > 0;
 
     /// <summary>Crea il client HTTP per i callbook, con timeout e User-Agent.</summary>
-    public static HttpClient CreateHttp(string agent) => new()
+    public static HttpClient CreateHttp(string agent) => new(LogBook.Core.Net.ServiceRedirect.Handler())
     {
         Timeout = TimeSpan.FromSeconds(12),
         DefaultRequestHeaders = { UserAgent = { new ProductInfoHeaderValue("LogStation", agent) } },
