@@ -6,6 +6,7 @@ namespace LogBook.Tests.Online.Services;
 public sealed class CallbookTests(StandIn standIn)
 {
     private static readonly HttpClient Http = CallbookService.CreateHttp("test");
+    private static CancellationToken Ct => TestContext.Current.CancellationToken;
 
     private CallbookService Service(params ICallbook[] books) =>
         new(books, Path.Combine(standIn.Folder, Guid.NewGuid().ToString("N")), Http, TimeSpan.FromDays(30));
@@ -15,12 +16,12 @@ public sealed class CallbookTests(StandIn standIn)
     {
         var service = Service(new QrzClient(Http, "qrzuser", "qrzpass", "LogStation-test"));
 
-        var first = await service.LookupAsync("dl1abc");
+        var first = await service.LookupAsync("dl1abc", Ct);
         Assert.False(first.FromCache);
         Assert.Equal(("Hans Muster", "JO62qm", 230, true), (first.Info!.FullName, first.Info.Grid, first.Info.Dxcc, first.Info.Lotw));
 
         await standIn.Control("expire");
-        var second = await service.LookupAsync("DL1ABC");
+        var second = await service.LookupAsync("DL1ABC", Ct);
         Assert.True(second.FromCache);
         Assert.Equal("Berlin", second.Info!.City);
     }
@@ -30,13 +31,13 @@ public sealed class CallbookTests(StandIn standIn)
     {
         var service = Service(new HamQthClient(Http, "hamuser", "hampass", "LogStation-test"));
 
-        var portable = await service.LookupAsync("EA8/DL1ABC/P");
+        var portable = await service.LookupAsync("EA8/DL1ABC/P", Ct);
         Assert.Equal(("EA8/DL1ABC/P", "Hans", "Muster", "HamQTH"),
             (portable.Info!.Callsign, portable.Info.FirstName, portable.Info.LastName, portable.Info.Source));
 
         await standIn.Control("expire");
-        Assert.Equal("Eva", (await service.LookupAsync("DL2XYZ")).Info!.FirstName);
-        var none = await service.LookupAsync("K1NONE");
+        Assert.Equal("Eva", (await service.LookupAsync("DL2XYZ", Ct)).Info!.FirstName);
+        var none = await service.LookupAsync("K1NONE", Ct);
         Assert.Equal((null, null), (none.Info, none.Error));
     }
 
@@ -45,10 +46,10 @@ public sealed class CallbookTests(StandIn standIn)
     {
         var refusedQrz = new QrzClient(Http, "qrzuser", "wrong", "LogStation-test");
 
-        var refused = await Service(refusedQrz).LookupAsync("DL1ABC");
+        var refused = await Service(refusedQrz).LookupAsync("DL1ABC", Ct);
         Assert.Equal((null, "QRZ.com: Username/password incorrect"), (refused.Info, refused.Error));
 
-        var next = await Service(refusedQrz, new HamQthClient(Http, "hamuser", "hampass", "LogStation-test")).LookupAsync("DL1ABC");
+        var next = await Service(refusedQrz, new HamQthClient(Http, "hamuser", "hampass", "LogStation-test")).LookupAsync("DL1ABC", Ct);
         Assert.Equal("HamQTH", next.Info!.Source);
     }
 }
