@@ -14,7 +14,7 @@ public static partial class OnlineHttp
     /// <summary>L'unico punto in cui nascono gli HttpClient dei servizi.</summary>
     public static HttpClient Create(string version, TimeSpan? timeout = null)
     {
-        var http = new HttpClient();
+        var http = new HttpClient(LogBook.Core.Net.ServiceRedirect.Handler());
         if (timeout is { } t) http.Timeout = t;
         http.DefaultRequestHeaders.UserAgent.ParseAdd($"LogStation/{version}");
         return http;
