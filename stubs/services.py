@@ -105,7 +105,7 @@ class Req:
         ctype = h.headers.get("Content-Type", "")
         self.form = {}
         if ctype.startswith("application/x-www-form-urlencoded"):
-            self.form = {k: v[0] for k, v in parse_qs(body.decode(), keep_blank_values=True).items()}
+            self.form = {k: v[0] for k, v in parse_qs(body.decode(errors="replace"), keep_blank_values=True).items()}
         elif ctype.startswith("multipart/form-data"):
             msg = BytesParser(policy=policy.HTTP).parsebytes(b"Content-Type: " + ctype.encode() + b"\r\n\r\n" + body)
             for part in msg.iter_parts():

@@ -22,12 +22,16 @@ public sealed class OnlineServiceTests(StandIn standIn)
         standIn.Control($"confirm/{service}/{account}", AdifText.Record(Qso(call)));
 
     [Fact]
-    public async Task Qrz_upload_is_sent_once_then_a_duplicate()
+    public async Task Qrz_upload_is_sent_once_then_a_duplicate_and_a_replace_drops_the_old_record()
     {
         var qrz = new QrzLogbook(Http, "QRZ-KEY-1");
         var sent = await qrz.UploadAsync(Qso("DL1QRZ"), Ct);
         Assert.Equal((UploadOutcome.Ok, true), (sent.Outcome, sent.RemoteId is { Length: > 0 }));
         Assert.Equal(UploadOutcome.Duplicate, (await qrz.UploadAsync(Qso("DL1QRZ"), Ct)).Outcome);
+        var moved = Qso("DL1QRZ");
+        moved["TIME_ON"] = "1500";
+        var replaced = await qrz.ReplaceAsync(moved, sent.RemoteId!, true, Ct);
+        Assert.Equal((UploadOutcome.Ok, ""), (replaced.Outcome, replaced.Message));
         Assert.StartsWith("IZ0ABC · ", await qrz.StatusAsync(Ct));
     }
 
