@@ -126,7 +126,7 @@ public static class CtyService
     /// </summary>
     public static async Task<int?> DownloadAsync(CancellationToken ct = default)
     {
-        using var http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        using var http = new HttpClient(LogBook.Core.Net.ServiceRedirect.Handler()) { Timeout = TimeSpan.FromSeconds(30) };
         http.DefaultRequestHeaders.UserAgent.ParseAdd("LogStation/"
             + typeof(CtyService).Assembly.GetName().Version?.ToString(3));
         // URLs are tried in order and the first one that passes the entity check is kept.

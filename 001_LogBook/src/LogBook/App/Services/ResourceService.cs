@@ -203,7 +203,7 @@ public static partial class ResourceService
     {
         // Each call builds its own client. After 90 s the request fails with
         // TaskCanceledException, which Reason reports as a timeout.
-        var http = new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.All });
+        var http = new HttpClient(LogBook.Core.Net.ServiceRedirect.Handler(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.All }));
         http.Timeout = TimeSpan.FromSeconds(90);
         http.DefaultRequestHeaders.UserAgent.ParseAdd("LogStation/" +
             (typeof(ResourceService).Assembly.GetName().Version?.ToString(3) ?? ""));
