@@ -17,7 +17,7 @@ public sealed class SettingsStore
 
     /// <summary>LogStation in the user's application data (~/.config/LogStation on Linux).</summary>
     public static string DefaultDataFolder()
-        => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LogStation");
+        => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "LogStation");
 
     public string DataFolder { get; }
     public string SettingsFile => Path.Combine(DataFolder, "settings.json");
