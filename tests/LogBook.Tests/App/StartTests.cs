@@ -1,7 +1,4 @@
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.ApplicationLifetimes;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
@@ -10,35 +7,9 @@ using LogBook.App.Services;
 using LogBook.App.ViewModels;
 using LogBook.App.Views;
 
-[assembly: AvaloniaTestApplication(typeof(LogBook.Tests.App.TestApp))]
-
 namespace LogBook.Tests.App;
 
-/// <summary>The program's own App, headless, with the desktop lifetime Program.Main gives it,
-/// on an empty data folder of its own.</summary>
-public static class TestApp
-{
-    public static string DataFolder { get; } = Directory.CreateTempSubdirectory("logstation-app-").FullName;
-    public static ClassicDesktopStyleApplicationLifetime Desktop { get; private set; } = null!;
-
-    public static AppBuilder BuildAvaloniaApp()
-    {
-        AppServices.Initialize(DataFolder);
-        Desktop = new ClassicDesktopStyleApplicationLifetime();
-        return AppBuilder.Configure<DesktopApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
-    }
-
-    /// <summary>The program's App, handed the desktop lifetime before its setup ends.</summary>
-    public class DesktopApp : LogBook.App.App
-    {
-        public override void RegisterServices()
-        {
-            ApplicationLifetime = Desktop;
-            base.RegisterServices();
-        }
-    }
-}
-
+[Collection("App")]
 public class StartTests
 {
     private static IEnumerable<IDockable> Dockables(IDockable d) =>
@@ -48,7 +19,7 @@ public class StartTests
     public async Task First_run_wizard_opens_the_main_window_whose_layout_is_kept()
     {
         // The App started on an empty data folder: the wizard is up.
-        var wizard = Assert.IsType<FirstRunWindow>(TestApp.Desktop.MainWindow);
+        var wizard = Assert.IsType<FirstRunWindow>(TestApp.Start());
         Assert.True(wizard.IsVisible);
         var station = (FirstRunViewModel)wizard.DataContext!;
         station.Callsign = "IK0ABC";
@@ -73,10 +44,8 @@ public class StartTests
         Dispatcher.UIThread.RunJobs();
         Assert.Single(Directory.GetFiles(AppServices.Store.LayoutFolder, "*.json"));
 
-        // The next start, as the App makes it once the wizard is done.
-        Application.Current!.OnFrameworkInitializationCompleted();
-        Dispatcher.UIThread.RunJobs();
-        var again = Assert.IsType<MainWindow>(TestApp.Desktop.MainWindow);
+        // The next start on the same folder, the wizard done.
+        var again = Assert.IsType<MainWindow>(TestApp.Start(AppServices.Store.DataFolder));
         var next = (MainWindowViewModel)again.DataContext!;
         Assert.False(next.IsDefaultLayout);
         Assert.Equal(0.44, Dockables(next.Layout!).Single(d => d.Id == "TopRow").Proportion);
