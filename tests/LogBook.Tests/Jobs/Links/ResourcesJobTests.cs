@@ -111,6 +111,11 @@ public class ResourcesJobTests
             Assert.Contains(loc["res.invalidOperation"],
                 panel.GetVisualDescendants().OfType<TextBlock>().Where(t => t.IsEffectivelyVisible).Select(t => t.Text));
             main.Close();
+
+            // The next start loads what was downloaded.
+            Assert.IsType<MainWindow>(TestApp.Start(AppServices.Store.DataFolder)).Close();
+            Assert.Equal((1001, "123", 1), (ResourceService.Lotw!.Count, ResourceService.Clubs.Single().Member("K1ABC"), ResourceService.ClubLog!.InvalidCount));
+            Assert.True(CtyService.Database!.IsInvalidOperation("PA9X"));
         }
         finally { await standIn.DisposeAsync(); }
     }
