@@ -474,6 +474,9 @@ class Handler(BaseHTTPRequestHandler):
             except Exception as e:  # a request the stand-in cannot read
                 status, ctype, body = text(f"stand-in error: {e!r}", 500)
         self.send_response(status)
+        # One request a connection: said outright, so a client never sends its next request on a
+        # connection this server is about to close.
+        self.send_header("Connection", "close")
         self.send_header("Content-Type", ctype)
         self.send_header("Content-Length", str(len(body)))
         self.end_headers()

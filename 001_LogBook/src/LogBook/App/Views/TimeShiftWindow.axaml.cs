@@ -194,8 +194,9 @@ public partial class TimeShiftWindow : Window
                 ProposeText.Text = files.Length == 0 ? L("shift.noFiles") : L("shift.noShift");
                 return;
             }
-            // Setting the boxes raises TextChanged, which clears any earlier preview. The
-            // OnPreview call below rebuilds it from the proposed values.
+            // Setting the boxes raises TextChanged, which clears any earlier preview. TextChanged
+            // comes later, from the dispatcher, so the preview of the proposed values is posted
+            // after it.
             FromBox.Text = proposal.FromUtc.ToString(Format, System.Globalization.CultureInfo.InvariantCulture);
             ToBox.Text = proposal.ToUtc.ToString(Format, System.Globalization.CultureInfo.InvariantCulture);
             MinutesBox.Value = proposal.Minutes;
@@ -205,7 +206,7 @@ public partial class TimeShiftWindow : Window
                 proposal.FirstLogUtc.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                 proposal.LastLogUtc.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                 proposal.Minutes);
-            OnPreview(sender, e);
+            Dispatcher.UIThread.Post(() => OnPreview(sender, e), DispatcherPriority.Background);
         }
         catch (Exception ex)
         {
