@@ -43,7 +43,7 @@ public class Qso
     public string? Notes { get; set; }
     public string? ExtraFieldsJson { get; set; }
     public DateTime CreatedUtc { get; set; } = DateTime.UtcNow;
-    public DateTime ModifiedUtc { get; set; }
+    public DateTime ModifiedUtc { get; set; } = DateTime.UtcNow;
     /// <summary>Concurrency token, renewed on every save of a modified QSO.</summary>
     public Guid RowVersion { get; set; }
     public List<QsoConfirmation> Confirmations { get; set; } = new();

@@ -319,6 +319,12 @@ public partial class MainWindow : Window
         if (files.Count == 0) return;
         var path = files[0].TryGetLocalPath();
         if (path == null) return;
+        await ImportAdifAsync(path);
+    }
+
+    /// <summary>Imports the ADIF file chosen in the picker and reports what was added, skipped and refused.</summary>
+    public async Task ImportAdifAsync(string path)
+    {
         try
         {
             ImportResult information;
@@ -424,6 +430,12 @@ public partial class MainWindow : Window
         });
         var path = pick?.TryGetLocalPath();
         if (path == null) return;
+        await ExportAdifAsync(path);
+    }
+
+    /// <summary>Writes the whole log to the ADIF file chosen in the picker.</summary>
+    public async Task ExportAdifAsync(string path)
+    {
         try
         {
             var records = new System.Collections.Generic.List<AdifRecord>();
