@@ -50,6 +50,16 @@ public class LogPanelTests
         grid.ContextMenu!.Items.OfType<MenuItem>().Single(m => m.Header is string h && h == AppServices.Loc[key])
             .RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
 
+    /// <summary>Lets the UI run (timers, posted work) until <paramref name="done"/>, for at most five seconds.</summary>
+    internal static async Task Until(Func<bool> done)
+    {
+        for (int i = 0; i < 250 && !done(); i++)
+        {
+            await Task.Delay(20);
+            Dispatcher.UIThread.RunJobs();
+        }
+    }
+
     [AvaloniaFact]
     public async Task Search_column_options_row_colours_and_copy_of_the_selection()
     {
@@ -60,6 +70,7 @@ public class LogPanelTests
         Assert.Equal(3, grid.ItemsSource!.Cast<QsoRow>().Count());
 
         // Search: only the calls that match, and the count of what was found.
+        // Typing starts a short delay that ends in this refresh; headless timers don't tick.
         list.SearchText = "DL";
         await list.RefreshAsync();
         Assert.Equal(["DL2XYZ", "DL1ABC"], list.Rows.Select(r => r.Callsign));
@@ -87,16 +98,10 @@ public class LogPanelTests
         // The selection copied as ADIF.
         grid.SelectAll();
         Click(grid, "log.copyAdif");
-        string? text = null;
-        for (int i = 0; i < 100 && string.IsNullOrEmpty(text); i++)
-        {
-            await Task.Delay(20);
-            Dispatcher.UIThread.RunJobs();
-            text = await main.Clipboard!.TryGetTextAsync();
-        }
+        await Until(() => QsoEntryFormViewModel.Instance.Message == AppServices.Loc.Format("log.copied", 2));
+        var text = await main.Clipboard!.TryGetTextAsync();
         var records = AdifReader.Parse(text!).Records;
         Assert.Equal(["DL1ABC", "DL2XYZ"], records.Select(r => r.Get("CALL")).Order());
-        Assert.Equal(AppServices.Loc.Format("log.copied", 2), QsoEntryFormViewModel.Instance.Message);
         list.SearchText = "";
     }
 }

@@ -15,7 +15,8 @@ using LogBook.Tests.Online.Services;
 namespace LogBook.Tests.Jobs.Entry;
 
 [Collection("App")]
-public class QsoEditDeleteTests(StandIn standIn) : IClassFixture<StandIn>
+/// <summary>The QSO edit window and the delete, local and online (stubs/services.py, started by the fixture).</summary>
+public class QsoEditDeleteTests : IClassFixture<StandIn>
 {
     private static void Press(Window w, Func<Button, bool> which)
     {
@@ -23,19 +24,10 @@ public class QsoEditDeleteTests(StandIn standIn) : IClassFixture<StandIn>
         Dispatcher.UIThread.RunJobs();
     }
 
-    private static async Task Until(Func<Task<bool>> done)
-    {
-        for (int i = 0; i < 250 && !await done(); i++)
-        {
-            await Task.Delay(20);
-            Dispatcher.UIThread.RunJobs();
-        }
-    }
-
     /// <summary>The dialog a handler opened over the main window, once it shows.</summary>
     private static async Task<T> Opened<T>(Window main) where T : Window
     {
-        await Until(() => Task.FromResult(main.OwnedWindows.OfType<T>().Any(w => w.IsVisible)));
+        await LogPanelTests.Until(() => main.OwnedWindows.OfType<T>().Any(w => w.IsVisible));
         var w = main.OwnedWindows.OfType<T>().Single(w => w.IsVisible);
         w.UpdateLayout();
         return w;
@@ -47,7 +39,10 @@ public class QsoEditDeleteTests(StandIn standIn) : IClassFixture<StandIn>
         var main = await TestApp.StartMainAsync();
         var qso = (await LogPanelTests.LogAsync("DL1ABC")).Single();
 
-        var open = QsoEditWindow.OpenAsync(main, qso.Id);
+        // Edit… from the log panel's menu on the selected row.
+        var grid = LogPanelTests.GridOf(main);
+        grid.SelectedItem = LogListViewModel.Instance.Rows.Single();
+        LogPanelTests.Click(grid, "log.edit");
         var window = await Opened<QsoEditWindow>(main);
         var edit = (QsoEditViewModel)window.DataContext!;
         Assert.Equal("DL1ABC", edit.Callsign);
@@ -66,24 +61,24 @@ public class QsoEditDeleteTests(StandIn standIn) : IClassFixture<StandIn>
         edit.Callsign = "DL1ABD";
         edit.Name = "Hans";
         Press(window, IsSave);
-        await Until(() => Task.FromResult(edit.Error.Length > 0));
+        await LogPanelTests.Until(() => edit.Error.Length > 0);
         Assert.Equal(AppServices.Loc["entry.concurrency"], edit.Error);
         Assert.True(window.IsVisible);
         window.Close();
-        await open;
 
-        open = QsoEditWindow.OpenAsync(main, qso.Id);
+        grid.SelectedItem = LogListViewModel.Instance.Rows.Single();
+        LogPanelTests.Click(grid, "log.edit");
         window = await Opened<QsoEditWindow>(main);
         edit = (QsoEditViewModel)window.DataContext!;
         edit.Callsign = "DL1ABD";
         edit.Name = "Hans";
         Press(window, IsSave);
-        await Until(() => Task.FromResult(open.IsCompleted));
-        Assert.True(open.IsCompleted);
+        await LogPanelTests.Until(() => !window.IsVisible);
+        Assert.False(window.IsVisible);
         await using var db = AppServices.OpenDatabase();
         var saved = (await new QsoRepository(db).GetAsync(qso.Id))!;
         Assert.Equal(("DL1ABD", "Hans", "changed elsewhere"), (saved.Callsign, saved.Name, saved.Comment));
-        await Until(() => Task.FromResult(LogListViewModel.Instance.Rows.Any(r => r.Callsign == "DL1ABD")));
+        await LogPanelTests.Until(() => LogListViewModel.Instance.Rows.Any(r => r.Callsign == "DL1ABD"));
         Assert.Equal("Hans", LogListViewModel.Instance.Rows.Single().Name);
     }
 
@@ -109,7 +104,8 @@ public class QsoEditDeleteTests(StandIn standIn) : IClassFixture<StandIn>
         service.IsChecked = true;
         Press(ask, b => (string?)b.Content == AppServices.Loc["delete.ok"]);
 
-        await Until(async () => await qrz.StatusAsync() == "IZ0ABC · 1 QSO");
+        var done = AppServices.Loc.Format("delete.done", "QRZ Logbook", "DL1ABC 2024-03-01 10:00 20m FT8");
+        await LogPanelTests.Until(() => UploadController.Instance.Activity.Any(a => a.EndsWith(done)));
         Assert.Equal("IZ0ABC · 1 QSO", await qrz.StatusAsync());
         Assert.Equal("DL2XYZ", LogListViewModel.Instance.Rows.Single().Callsign);
         await using var db = AppServices.OpenDatabase();

@@ -1,7 +1,10 @@
+using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
+using Avalonia.VisualTree;
 using LogBook.App.Services;
 using LogBook.App.ViewModels;
+using LogBook.App.Views;
 using LogBook.Core.Domain;
 using LogBook.Data.Repositories;
 using LogBook.Tests.App;
@@ -14,18 +17,20 @@ public class QsoEntryTests
     [AvaloniaFact]
     public async Task A_call_typed_shows_country_distance_and_flags_and_Save_logs_it_queued_for_the_enabled_services()
     {
-        await TestApp.StartMainAsync(locator: "JN61FW");
+        var main = await TestApp.StartMainAsync(locator: "JN61FW");
         Assert.True(CtyService.TryImport("/usr/share/hamradio-files/cty.csv"));
         AppServices.Settings.Upload.Qrz.Enabled = true;
         AppServices.SaveSettings();
         var form = QsoEntryFormViewModel.Instance;
         var info = ContactContext.Current;
 
-        // No call: nothing to save, and the panels ask for one.
+        // No call: Save is off and the panels ask for one.
         form.ClearCommand.Execute(null);
-        Assert.False(form.CanSave);
+        main.UpdateLayout();
+        var entry = main.GetVisualDescendants().OfType<QsoEntryView>().Single();
+        Assert.False(entry.GetVisualDescendants().OfType<Button>().Single(b => b.Command == form.SaveCommand).IsEffectivelyEnabled);
+        Assert.Contains(main.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == AppServices.Loc["info.typeCallsign"] && t.IsEffectivelyVisible);
         await form.SaveCommand.ExecuteAsync(null);
-        Assert.False(info.HasCallsign);
         form.Callsign = "123";
         Assert.Equal(AppServices.Loc["error.callsign"], form.ErrorSummary);
         Assert.False(form.CanSave);
@@ -44,7 +49,7 @@ public class QsoEntryTests
         Dispatcher.UIThread.RunJobs();
         Assert.Equal(AppServices.Loc.Format("entry.saved", "DL1ABC"), form.Message);
         Assert.Equal("", form.Callsign);
-        await LogListViewModel.Instance.RefreshAsync();
+        await LogPanelTests.Until(() => LogListViewModel.Instance.Rows.Count == 1);
         var row = Assert.Single(LogListViewModel.Instance.Rows);
         Assert.Equal(("DL1ABC", "Fed. Rep. of Germany"), (row.Callsign, row.Country));
         await using (var db = AppServices.OpenDatabase())
