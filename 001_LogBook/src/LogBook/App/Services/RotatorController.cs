@@ -68,6 +68,7 @@ public sealed partial class RotatorController : ObservableObject
     public static string? ExePath => FindRotoStation();
 
     [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(HeadingText))]
     private double? _heading;
 
     /// <summary>

@@ -1,0 +1,63 @@
+using System.Text.RegularExpressions;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Interactivity;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using LogBook.App.Controls;
+using LogBook.App.Services;
+using LogBook.App.Views;
+using LogBook.Tests.App;
+using LogBook.Tests.Radio;
+using static LogBook.Tests.Jobs.Radio.RadioJobTests;
+
+namespace LogBook.Tests.Jobs.Radio;
+
+[Collection("App")]
+public class RotatorJobTests
+{
+    [AvaloniaFact]
+    public async Task Antenna_flyout_and_map_menu_turn_the_rotator_whose_heading_the_station_bar_shows()
+    {
+        // The rotator's UDP port is set in the data folder; the next start, with RotoStation found
+        // (set here: there is none on this machine), polls the rotator stand-in there.
+        await TestApp.StartMainAsync();
+        var port = Proc.FreePort();
+        AppServices.Settings.Rotator.UdpPort = port;
+        AppServices.SaveSettings();
+        using var rotor = Proc.Stub("pst_rotator.py", port.ToString(), "180");
+        RotatorController.IsInstalled = true;
+        try
+        {
+            var main = Assert.IsType<MainWindow>(TestApp.Start(AppServices.Store.DataFolder));
+            var antenna = main.FindControl<Control>("AntennaDisplay")!;
+            var heading = antenna.GetVisualDescendants().OfType<TextBlock>().Last();
+            await Until(() => heading.Text == "000°");
+
+            // The antenna flyout: a heading typed and Enter.
+            Click(main, antenna);
+            var box = main.FindControl<TextBox>("AntennaBox")!;
+            Assert.True(box.IsVisible);
+            box.Text = "90°";
+            box.RaiseEvent(new KeyEventArgs { RoutedEvent = InputElement.KeyDownEvent, Key = Key.Enter });
+            await Until(() => heading.Text == "090°");
+
+            // The map's right-click menu turns it to the bearing of the point clicked.
+            var map = main.GetVisualDescendants().OfType<WorldMapControl>().First();
+            var at = map.TranslatePoint(new(map.Bounds.Width * 0.3, map.Bounds.Height * 0.4), main)!.Value;
+            main.MouseDown(at, MouseButton.Right);
+            main.MouseUp(at, MouseButton.Right);
+            Dispatcher.UIThread.RunJobs();
+            var turn = main.GetVisualDescendants().OfType<MenuItem>().First(m => m.Header is string h && h.EndsWith("°"));
+            var bearing = int.Parse(Regex.Match((string)turn.Header!, @"(\d+)°").Groups[1].Value);
+            Assert.NotEqual(90, bearing);
+            turn.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
+            await Until(() => heading.Text == $"{bearing:000}°");
+            main.Close();
+        }
+        finally { RotatorController.IsInstalled = false; }
+    }
+}
