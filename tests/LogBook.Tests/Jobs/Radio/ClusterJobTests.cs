@@ -49,6 +49,7 @@ public class ClusterJobTests
         // A spot sent from the form's call and frequency comes back from the node, as do another user's.
         (form.Callsign, form.FrequencyText) = ("K1ABC", "14.030");
         await cluster.SendSpotCommand.ExecuteAsync(null);
+        await Until(() => cluster.Spots.Count == 1);
         using var other = new TcpClient("127.0.0.1", port);
         await other.GetStream().WriteAsync(Encoding.ASCII.GetBytes("ja2abc\r\nDX 14025.0 JA1XYZ CW\r\nDX 7025.0 JA1XYZ CW\r\n"),
             TestContext.Current.CancellationToken);

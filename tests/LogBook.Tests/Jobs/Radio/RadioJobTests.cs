@@ -84,7 +84,7 @@ public class RadioJobTests
         // The VFO read-out opens the tuner; a frequency typed there tunes the radio, and the form follows.
         Click(main, main.FindControl<Control>("VfoADisplay")!);
         var tune = main.FindControl<TextBox>("TuneBox")!;
-        Assert.True(tune.IsVisible);
+        Assert.NotNull(TopLevel.GetTopLevel(tune));
         tune.Text = "7.074";
         tune.RaiseEvent(new KeyEventArgs { RoutedEvent = InputElement.KeyDownEvent, Key = Key.Enter });
         await Until(() => RadioController.Instance.State?.VfoAHz == 7_074_000 && form.Band == "40m");
@@ -94,6 +94,41 @@ public class RadioJobTests
         // Debian's rigctl, as WSJT-X would use it, reads the live radio through the server.
         var output = await Proc.Run("rigctl", "-m", "2", "-r", $"127.0.0.1:{AppServices.Settings.Cat.ServerPort}", "f");
         Assert.Equal("7074000", output.Trim());
+        main.Close();
+        await RadioController.Instance.Service.StopAsync();
+    }
+
+    [AvaloniaFact]
+    public async Task Radio_settings_refuse_a_missing_port_and_a_dead_radio_shows_its_trouble_and_no_tuner()
+    {
+        var main = await TestApp.StartMainAsync();
+        var window = new RadioSettingsWindow();
+        window.Show(main);
+        var vm = (RadioSettingsViewModel)window.DataContext!;
+        vm.Backend = vm.Backends.Single(b => b.Value == CatBackend.Icom);
+        vm.Port = "";
+        Press(window, "cat.saveConnect");
+        Assert.True(window.IsVisible);
+        Assert.Equal((false, AppServices.Loc["cat.err.port"]), (vm.TestOk, vm.TestResult));
+        Assert.Equal(CatBackend.None, AppServices.Settings.Cat.Backend);
+
+        // A port where no radio answers: the test says why, and once saved the bar shows the trouble.
+        vm.Port = "/dev/null";
+        vm.Baud = vm.Bauds.Single(b => b.Value == 19200);
+        await vm.TestCommand.ExecuteAsync(null);
+        Assert.False(vm.TestOk);
+        Assert.NotEqual(AppServices.Loc["cat.testing"], vm.TestResult);
+        Press(window, "cat.saveConnect");
+        var bar = StationBarViewModel.Instance;
+        await Until(() => bar.RadioTrouble);
+        Assert.Equal((false, RadioLinkStatus.Lost), (bar.RadioConnected, RadioController.Instance.Status));
+        Assert.Equal(AppServices.Loc.Format("radio.lost", RadioController.Instance.Service.Error!), bar.RadioStatus);
+
+        // Without a connected radio the VFO opens the radio settings, not the tuner.
+        Click(main, main.FindControl<Control>("VfoADisplay")!);
+        Assert.Null(TopLevel.GetTopLevel(main.FindControl<TextBox>("TuneBox")));
+        Assert.Contains(main.OwnedWindows, w => w is RadioSettingsWindow { IsVisible: true });
+        bar.ToggleRadioCommand.Execute(null);
         main.Close();
         await RadioController.Instance.Service.StopAsync();
     }

@@ -40,7 +40,7 @@ public class RotatorJobTests
             // The antenna flyout: a heading typed and Enter.
             Click(main, antenna);
             var box = main.FindControl<TextBox>("AntennaBox")!;
-            Assert.True(box.IsVisible);
+            Assert.NotNull(TopLevel.GetTopLevel(box));
             box.Text = "90°";
             box.RaiseEvent(new KeyEventArgs { RoutedEvent = InputElement.KeyDownEvent, Key = Key.Enter });
             await Until(() => heading.Text == "090°");
