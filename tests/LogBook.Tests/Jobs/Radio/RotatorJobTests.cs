@@ -56,6 +56,17 @@ public class RotatorJobTests
             Assert.NotEqual(90, bearing);
             turn.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
             await Until(() => heading.Text == $"{bearing:000}°");
+
+            // Sent the other way round and stopped at once from the flyout, it stays short of the target.
+            Click(main, antenna);
+            box.Text = $"{(bearing + 180) % 360}";
+            box.RaiseEvent(new KeyEventArgs { RoutedEvent = InputElement.KeyDownEvent, Key = Key.Enter });
+            Click(main, antenna);
+            box.GetVisualParent()!.GetVisualDescendants().OfType<Button>().Single(b => b.Content as string == "■")
+                .RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
+            await Task.Delay(3500, TestContext.Current.CancellationToken);   // the turn would take 1 s, a poll comes every 2 s
+            Dispatcher.UIThread.RunJobs();
+            Assert.NotEqual($"{(bearing + 180) % 360:000}°", heading.Text);
             main.Close();
         }
         finally { RotatorController.IsInstalled = false; }
