@@ -13,7 +13,7 @@ public sealed class MariaDbTests : IDisposable
 
     public void Dispose() => Directory.Delete(_folder, true);
 
-    private static MySqlTarget Server()
+    internal static MySqlTarget Server()
     {
         var v = Environment.GetEnvironmentVariable("LOGSTATION_TEST_MYSQL");
         Assert.SkipWhen(string.IsNullOrEmpty(v), "LOGSTATION_TEST_MYSQL is not set");
@@ -21,14 +21,14 @@ public sealed class MariaDbTests : IDisposable
         return new MySqlTarget(p[0], int.Parse(p[1]), p[2], p[3]);
     }
 
-    private static async Task<MySqlTarget> NewDatabase()
+    internal static async Task<MySqlTarget> NewDatabase()
     {
         var t = Server() with { Database = "logstation_" + Guid.NewGuid().ToString("N")[..12] };
         await MySqlServer.CreateDatabaseAsync(t, t.Database);
         return t;
     }
 
-    private static async Task Exec(MySqlTarget t, string sql, params object[] values)
+    internal static async Task Exec(MySqlTarget t, string sql, params object[] values)
     {
         await using var c = new MySqlConnection(MySqlServer.ConnectionString(t));
         await c.OpenAsync();

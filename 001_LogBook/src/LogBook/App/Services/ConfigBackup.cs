@@ -34,6 +34,9 @@ public static class ConfigBackup
     private static string PendingZip(SettingsStore store) => Path.Combine(store.DataFolder, "restore-pending.zip");
     private static string PendingLog(SettingsStore store) => Path.Combine(store.DataFolder, "restore-pending.sqlite");
 
+    /// <summary>Where what a restore replaces is kept: apart from the backups of the same second, and from their rotation.</summary>
+    private static string Replaced(SettingsStore store) => Path.Combine(store.BackupFolder, "before-restore");
+
     /// <summary>The zip folders and the data folders they come from.</summary>
     private static (string Entry, string Folder)[] Folders(SettingsStore store)
         => [("lang/", store.UserLanguageFolder), ("secrets/", store.SecretsFolder)];
@@ -77,7 +80,7 @@ public static class ConfigBackup
 
     /// <summary>
     /// Restores a staged backup: the configuration in use is first saved as a configuration
-    /// backup in the backup folder, then settings, languages and secrets are replaced. Returns
+    /// backup in the backup folder (before-restore), then settings, languages and secrets are replaced. Returns
     /// the staged log, which <see cref="PlaceLog"/> puts in place once the settings are read.
     /// </summary>
     public static string? ApplyPending(SettingsStore store, DateTime nowUtc)
@@ -86,8 +89,8 @@ public static class ConfigBackup
         if (!File.Exists(PendingZip(store))) return null;
         if (File.Exists(store.SettingsFile))
         {
-            Directory.CreateDirectory(store.BackupFolder);
-            Create(Path.Combine(store.BackupFolder, $"logstation-config-{Stamp(nowUtc)}.zip"), store,
+            Directory.CreateDirectory(Replaced(store));
+            Create(Path.Combine(Replaced(store), $"logstation-config-{Stamp(nowUtc)}.zip"), store,
                 new ConfigBackupInfo { CreatedUtc = nowUtc, Computer = Environment.MachineName }, null);
         }
         using (var zip = ZipFile.OpenRead(PendingZip(store)))
@@ -105,13 +108,13 @@ public static class ConfigBackup
     }
 
     /// <summary>Puts the restored log at <paramref name="databasePath"/>; a log already there is
-    /// moved to the backup folder under a dated name.</summary>
+    /// moved to the backup folder (before-restore) under a dated name.</summary>
     public static void PlaceLog(string snapshot, string databasePath, SettingsStore store, DateTime nowUtc)
     {
         if (File.Exists(databasePath))
         {
-            Directory.CreateDirectory(store.BackupFolder);
-            var aside = Path.Combine(store.BackupFolder, $"{Path.GetFileNameWithoutExtension(databasePath)}-{Stamp(nowUtc)}.sqlite");
+            Directory.CreateDirectory(Replaced(store));
+            var aside = Path.Combine(Replaced(store), $"{Path.GetFileNameWithoutExtension(databasePath)}-{Stamp(nowUtc)}.sqlite");
             // SQLite's journal files go with their database.
             foreach (var suffix in new[] { "", "-wal", "-shm" }.Where(x => File.Exists(databasePath + x)))
                 File.Move(databasePath + suffix, aside + suffix, overwrite: true);
