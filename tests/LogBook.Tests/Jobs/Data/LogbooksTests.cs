@@ -120,8 +120,10 @@ public class LogbooksTests
         }
         finally
         {
-            // The reason belongs to the process, which a real restart ends; the next test's start is in this one.
+            // The reason belongs to the process, which a real restart ends; the next test starts in this one,
+            // and its App on the data folder left here: that is put back on the local log.
             AppServices.FallbackReason = null;
+            AppServices.SelectLog(AppServices.Settings.Logbooks.First(l => l.Kind == DatabaseKind.Local));
         }
     }
 
