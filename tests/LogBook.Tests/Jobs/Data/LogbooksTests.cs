@@ -30,12 +30,18 @@ public class LogbooksTests
         Assert.True(done());
     }
 
-    /// <summary>The window as MainWindow.OnLogbooks opens it, with the server's connection typed in a new row.</summary>
-    private static LogbooksViewModel OpenOnServer(MainWindow main, MySqlTarget server)
+    /// <summary>The window as MainWindow.OnLogbooks opens it.</summary>
+    private static LogbooksViewModel Open(MainWindow main)
     {
         var window = new LogbooksWindow();
         window.Show(main);
-        var vm = (LogbooksViewModel)window.DataContext!;
+        return (LogbooksViewModel)window.DataContext!;
+    }
+
+    /// <summary>The window with the server's connection typed in a new row.</summary>
+    private static LogbooksViewModel OpenOnServer(MainWindow main, MySqlTarget server)
+    {
+        var vm = Open(main);
         vm.NewCommand.Execute(null);
         (vm.Host, vm.Port, vm.User, vm.Password) = (server.Host, server.Port, server.User, server.Password);
         return vm;
@@ -77,7 +83,7 @@ public class LogbooksTests
         await Until(() => LogListViewModel.Instance.Rows.Select(r => r.Callsign).SequenceEqual(["DL1AA", "K1ABC"]));
 
         // Back to the local log: it is prepared (nothing to copy, it holds its QSO), chosen, and the next start opens it.
-        vm = OpenOnServer(main, server);
+        vm = Open(main);
         vm.SelectedLog = vm.Logs.Single(l => l.Entry.Kind == DatabaseKind.Local);
         entry = vm.Save()!;
         Assert.Equal((1L, 2L), await vm.PrepareAsync(entry));
