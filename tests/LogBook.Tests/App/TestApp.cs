@@ -11,6 +11,9 @@ using LogBook.App.ViewModels;
 using LogBook.App.Views;
 
 [assembly: AvaloniaTestApplication(typeof(LogBook.Tests.App.TestApp))]
+// One Application and one UI thread for the whole run, as in one process: what the program leaves
+// running on its UI thread (servers, timers, pending awaits) goes on as it would.
+[assembly: AvaloniaTestIsolation(AvaloniaTestIsolationLevel.PerAssembly)]
 
 namespace LogBook.Tests.App;
 
@@ -22,25 +25,27 @@ public class AppCollection;
 /// Each test starts it again on a data folder of its own.</summary>
 public static class TestApp
 {
-    public static ClassicDesktopStyleApplicationLifetime Desktop { get; private set; } = null!;
+    public static TestLifetime Desktop { get; private set; } = null!;
 
     public static AppBuilder BuildAvaloniaApp()
     {
         AppServices.Initialize(NewFolder());
-        Desktop = new ClassicDesktopStyleApplicationLifetime();
+        Desktop = new TestLifetime();
         return AppBuilder.Configure<DesktopApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
     }
 
     public static string NewFolder() => Directory.CreateTempSubdirectory("logstation-app-").FullName;
 
     /// <summary>The program's start, as after Program.Main, on <paramref name="folder"/> (a new
-    /// empty one by default), once the windows of the previous start are closed.</summary>
+    /// empty one by default). The program's static services and singletons carry over from the
+    /// previous start, as within one process.</summary>
     public static Window Start(string? folder = null)
     {
-        foreach (var w in Desktop.Windows.ToList()) w.Close();
         Dispatcher.UIThread.RunJobs();
+        // A new process starts with no reason to fall back from a server log.
+        AppServices.FallbackReason = null;
         AppServices.Initialize(folder ?? NewFolder());
-        Application.Current!.OnFrameworkInitializationCompleted();
+        ((DesktopApp)Application.Current!).StartProgram();
         Dispatcher.UIThread.RunJobs();
         return Desktop.MainWindow!;
     }
@@ -58,13 +63,37 @@ public static class TestApp
         return Assert.IsType<MainWindow>(Desktop.MainWindow);
     }
 
-    /// <summary>The program's App, handed the desktop lifetime before its setup ends.</summary>
+    /// <summary>The program's App, handed the desktop lifetime before its setup ends; its start
+    /// runs when a test calls <see cref="Start"/>, not during the headless setup.</summary>
     public class DesktopApp : LogBook.App.App
     {
+        private bool _starting;
+
         public override void RegisterServices()
         {
             ApplicationLifetime = Desktop;
             base.RegisterServices();
         }
+
+        public void StartProgram()
+        {
+            _starting = true;
+            try { OnFrameworkInitializationCompleted(); }
+            finally { _starting = false; }
+        }
+
+        public override void OnFrameworkInitializationCompleted()
+        {
+            if (_starting) base.OnFrameworkInitializationCompleted();
+        }
+    }
+
+    /// <summary>The desktop lifetime as the program sees it. The program ends itself with
+    /// Shutdown when its main window closes; here that ends one start, not the test run, so the
+    /// call is only counted.</summary>
+    public sealed class TestLifetime : ClassicDesktopStyleApplicationLifetime, IClassicDesktopStyleApplicationLifetime
+    {
+        public int Shutdowns { get; private set; }
+        void IControlledApplicationLifetime.Shutdown(int exitCode) => Shutdowns++;
     }
 }

@@ -114,10 +114,13 @@ public class LinksJobTests
         (vm.WsjtxOn, vm.WsjtxPort, vm.FollowInForm) = (true, port, true);
         Save(window);
 
+        // The form starts empty, as the operator leaves it with Clear (the form lives as long as
+        // the process, and an earlier test filled it).
+        var form = QsoEntryFormViewModel.Instance;
+        form.ClearCommand.Execute(null);
         using var udp = new UdpClient();
         var to = new IPEndPoint(IPAddress.Loopback, port);
         await udp.SendAsync(WsjtxMessage.BuildStatus("WSJT-X", 14_074_000, "FT8", "K1ABC", "-12", "FN42"), to, ct);
-        var form = QsoEntryFormViewModel.Instance;
         for (var i = 0; i < 50 && form.Callsign != "K1ABC"; i++) { await Task.Delay(100, ct); Dispatcher.UIThread.RunJobs(); }
         Assert.Equal(("K1ABC", "FN42", "FT8", "-12"), (form.Callsign, form.Locator, form.Mode, form.RstSent));
 
