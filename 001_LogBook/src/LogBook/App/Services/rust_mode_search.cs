@@ -144,6 +144,8 @@ public static class MapWindowController
     {
         _owner = owner;
         _vm = vm;
+        // A new main window is a running app again: closing the map window puts the panel back.
+        _appClosing = false;
         // Reopens the map in its own window when it was detached at the last exit.
         if (AppServices.Settings.MapDetached) Detach();
     }
