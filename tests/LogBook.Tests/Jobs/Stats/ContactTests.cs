@@ -4,6 +4,7 @@ using Avalonia.Interactivity;
 using Avalonia.LogicalTree;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
+using Dock.Model.Core;
 using LogBook.App.Services;
 using LogBook.App.ViewModels;
 using LogBook.App.Views;
@@ -18,6 +19,9 @@ namespace LogBook.Tests.Jobs.Stats;
 [Collection("App")]
 public class ContactTests
 {
+    private static IEnumerable<IDockable> Dockables(IDockable d) =>
+        d is IDock { VisibleDockables: { } children } ? children.SelectMany(Dockables).Prepend(d) : [d];
+
     private static string Texts(Control c) => string.Join("|", c.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text));
 
     [AvaloniaFact]
@@ -28,6 +32,10 @@ public class ContactTests
         try
         {
             var main = await TestApp.StartMainAsync();
+            // A laptop screen: the compact layout, where the map is a tab beside the callsign panel.
+            var layout = (MainWindowViewModel)main.DataContext!;
+            layout.ScreenHeight = () => 900;
+            layout.AdaptToScreen();
             Assert.True(CtyService.TryImport("/usr/share/hamradio-files/cty.csv"));
             await using (var db = AppServices.OpenDatabase())
             {
@@ -72,6 +80,9 @@ public class ContactTests
 
             // The map: from the station's square to the contact's, in the panel and in its own window.
             var map = MapContext.Current;
+            var tabs = (IDock)Dockables(layout.Layout!).Single(d => d.Id == "InfoDock");
+            tabs.ActiveDockable = tabs.VisibleDockables!.Single(d => d.Id == "Map");
+            Dispatcher.UIThread.RunJobs();
             Assert.Equal("DL1ABC · JO62QM", map.TargetText);
             Assert.Matches(@"^\S", map.PathText);
             Assert.Contains(map.PathText, Texts(main.GetVisualDescendants().OfType<MapView>().Single()));

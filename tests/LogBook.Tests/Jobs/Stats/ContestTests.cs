@@ -41,6 +41,13 @@ public class ContestTests
         Assert.Equal((2, 2, 2, 2), (contest.QsoCount, contest.Multipliers, contest.Rate10, contest.Rate60));
         Assert.Equal(["K1ABC", "DL1ABC"], contest.Recent.Select(l => l.Callsign));
 
+        // Opened again, the window goes on past the serials the log already holds.
+        contest.NextSerial = 1;
+        main.OwnedWindows.OfType<ContestWindow>().Single().Close();
+        var again = Menus.Open<ContestWindow>(main, "contest.title").Vm;
+        await Proc.Until(() => Task.FromResult(again.QsoCount == 2));
+        Assert.Equal("003", again.SentExchange);
+
         var cabrillo = Menus.Open<CabrilloWindow>(main, "menu.file.exportCabrillo").Vm;
         await Proc.Until(() => Task.FromResult(cabrillo.Preview.Length > 0));
         Assert.Equal("CQ-WW-CW", cabrillo.SelectedChoice?.ContestId);
@@ -52,6 +59,38 @@ public class ContestTests
         Assert.EndsWith("002    K1ABC         599 5", qsos[1]);
         Assert.StartsWith("START-OF-LOG: 3.0\r\nCONTEST: CQ-WW-CW\r\nCALLSIGN: IK0ABC\r\n", text);
         Assert.Equal("IK0ABC-CQ-WW-CW-" + DateTime.UtcNow.Year + ".log", cabrillo.SuggestedFileName());
+        main.Close();
+    }
+
+    [AvaloniaFact]
+    public async Task Contest_refuses_a_bad_call_no_contest_or_a_missing_exchange_and_Cabrillo_a_missing_header()
+    {
+        var main = await TestApp.StartMainAsync();
+        QsoEntryFormViewModel.Instance.FrequencyText = "7010";
+        var contest = Menus.Open<ContestWindow>(main, "contest.title").Vm;
+        contest.Contest = "";
+        contest.Callsign = "DL1";
+        Assert.False(await contest.LogAsync());
+        Assert.Equal(AppServices.Loc["contest.badCall"], contest.Status);
+        contest.Callsign = "DL1ABC";
+        Assert.False(await contest.LogAsync());
+        Assert.Equal(AppServices.Loc["contest.noContest"], contest.Status);
+        contest.Contest = "IARU-HF";
+        contest.ReceivedLabel = "zone";
+        Assert.False(await contest.LogAsync());
+        Assert.Equal(AppServices.Loc.Format("contest.noExchange", "zone"), contest.Status);
+        Assert.Equal(0, contest.QsoCount);
+
+        var cabrillo = Menus.Open<CabrilloWindow>(main, "menu.file.exportCabrillo").Vm;
+        await Proc.Until(() => Task.FromResult(cabrillo.Choices.Count == 1));
+        cabrillo.Header.Contest = "";
+        Assert.Null(await cabrillo.BuildAsync());
+        Assert.Equal(AppServices.Loc["cab.missingHeader"], cabrillo.Status);
+        cabrillo.Header.Contest = "IARU-HF";
+        cabrillo.FixedExchange = true;
+        cabrillo.SentFixed = " ";
+        Assert.Null(await cabrillo.BuildAsync());
+        Assert.Equal(AppServices.Loc["cab.missingExchange"], cabrillo.Status);
         main.Close();
     }
 }

@@ -71,7 +71,7 @@ public sealed partial class ContactContext : ObservableObject
     [ObservableProperty] private string _modeHeader = "";
     /// <summary>Jen popisky pásem pro mřížku.</summary>
     public IReadOnlyList<string> GridBandLabels { get; } = WorkedStats.GridBands.Select(b => b.EndsWith("cm", StringComparison.Ordinal)
-        ? b[..^1] : b.TrimEnd('m')).ToList();
+        ? b[..^2] : b.TrimEnd('m')).ToList();
     [ObservableProperty] private bool _hasStats;
     public ObservableCollection<BandRow> BandGrid { get; } = new();
 
