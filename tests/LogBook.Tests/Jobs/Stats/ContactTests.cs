@@ -32,9 +32,9 @@ public class ContactTests
         try
         {
             var main = await TestApp.StartMainAsync();
-            // A laptop screen: the compact layout, where the map is a tab beside the callsign panel.
+            // A low screen: the compact layout, where the map is a tab beside the callsign panel.
             var layout = (MainWindowViewModel)main.DataContext!;
-            layout.ScreenHeight = () => 900;
+            layout.ScreenHeight = () => 1050;
             layout.AdaptToScreen();
             Assert.True(CtyService.TryImport("/usr/share/hamradio-files/cty.csv"));
             await using (var db = AppServices.OpenDatabase())
@@ -75,6 +75,8 @@ public class ContactTests
             Assert.True(ctx.BandGrid.Single(r => r.ModeClass == "CW").Cells[WorkedStatsColumn("40m")] is { IsWorked: true, ThisCallsign: false });
             Assert.Equal(["DL1ABC", "DL2XYZ"], ctx.Flags.Select(f => f.Label).Order());
             Dispatcher.UIThread.RunJobs();
+            var stats = Texts(main.GetVisualDescendants().OfType<ContactStatsView>().Single());
+            Assert.True(stats.Contains("DL2XYZ") && stats.Contains("✓"), stats);
             Assert.Contains("Hans Muster", Texts(main.GetVisualDescendants().OfType<CallsignInfoView>().Single()));
             Assert.Contains("Fed. Rep. of Germany · DXCC 230", Texts(main.GetVisualDescendants().OfType<CallsignInfoView>().Single()));
 
