@@ -41,7 +41,17 @@ public static class TestApp
     /// previous start, as within one process.</summary>
     public static Window Start(string? folder = null)
     {
-        Dispatcher.UIThread.RunJobs();
+        // The previous start ends as the program ends, its main window closed (radio, cluster and
+        // links stop there); what it left pending (the lookup after a typed call…) ends on its own
+        // folder.
+        if (Desktop.MainWindow is MainWindow previous)
+        {
+            // A new process also starts with an empty entry form.
+            QsoEntryFormViewModel.Instance.ClearCommand.Execute(null);
+            if (previous.IsVisible) previous.Close();
+        }
+        for (var until = DateTime.UtcNow.AddMilliseconds(500); DateTime.UtcNow < until; Thread.Sleep(20))
+            Dispatcher.UIThread.RunJobs();
         // A new process starts with no reason to fall back from a server log.
         AppServices.FallbackReason = null;
         AppServices.Initialize(folder ?? NewFolder());

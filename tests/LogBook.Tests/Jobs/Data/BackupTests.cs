@@ -69,11 +69,11 @@ public class BackupTests
     [AvaloniaFact]
     public async Task The_log_is_backed_up_at_start_while_the_automatic_backup_is_on()
     {
-        var main = await TestApp.StartMainAsync();
+        await TestApp.StartMainAsync();
         var folder = AppServices.Store.DataFolder;
         await AddQsoAsync("K1ABC");
         // On by default: the next start copies the log.
-        TestApp.Start(folder);
+        var main = TestApp.Start(folder);
         await Until(() => AppServices.Settings.Backup.LastUtc != null && !BackupController.Instance.Busy);
         await using (var copy = DatabaseFactory.CreateSqlite(AppServices.Settings.Backup.LastFile))
             Assert.Equal("K1ABC", copy.Qsos.Single().Callsign);
