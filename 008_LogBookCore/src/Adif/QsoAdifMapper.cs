@@ -128,7 +128,7 @@ public static class QsoAdifMapper
             if (r.Get(field) is { } v) set(q, v);
         (q.Mode, q.Submode) = ModeCatalog.Normalize(r.Get("MODE") ?? "", r.Get("SUBMODE"));
         q.Band = r.Get("BAND") is { } band
-            ? BandPlan.Bands.FirstOrDefault(b => b.Name.Equals(band.Trim(), StringComparison.OrdinalIgnoreCase))?.Name ?? band.Trim().ToLowerInvariant()
+            ? BandPlan.Find(band.Trim())?.Name ?? band.Trim().ToLowerInvariant()
             : BandPlan.FromFrequency(q.FrequencyHz) ?? "";
         // Without QSO_DATE_OFF an end earlier than the start is on the next day.
         var end = ParseDateTimeOrNull(r.Get("QSO_DATE_OFF") ?? r.Get("QSO_DATE"), r.Get("TIME_OFF"));

@@ -85,8 +85,7 @@ public static class AwardEngine
         }) && !(f.ExcludeInternet && q.PropMode?.ToUpperInvariant() is "INTERNET" or "ECH" or "IRL");
 
     private static WorkedState State(IEnumerable<AwardQso> qsos, AwardFilter f) =>
-        qsos.Any(q => q.Confirmations.Overlaps(f.ValidConfirmations)) ? WorkedState.Confirmed
-        : qsos.Any() ? WorkedState.Worked : WorkedState.NotWorked;
+        WorkedStats.State(qsos, q => q.Confirmations.Overlaps(f.ValidConfirmations));
 
     /// <summary>Every key of the award with its state; an award with a full list shows the keys not
     /// worked too and counts only its own keys.</summary>

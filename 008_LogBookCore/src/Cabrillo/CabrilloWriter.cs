@@ -94,7 +94,7 @@ public static class CabrilloWriter
         var band = r.Get("BAND") ?? "";
         if (VhfBands.TryGetValue(band, out var name)) return name;
         var mhz = double.TryParse(r.Get("FREQ"), NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f
-            : (BandPlan.Bands.FirstOrDefault(b => string.Equals(b.Name, band, StringComparison.OrdinalIgnoreCase))?.LowHz ?? 0) / 1e6;
+            : (BandPlan.Find(band)?.LowHz ?? 0) / 1e6;
         return mhz >= 50 ? VhfBands.GetValueOrDefault(BandPlan.FromFrequency((long)(mhz * 1e6)) ?? "", "")
             : Math.Round(mhz * 1000).ToString(CultureInfo.InvariantCulture);
     }

@@ -38,7 +38,7 @@ public static class BandPlan
     public static string? FromFrequency(long hz) =>
         Bands.FirstOrDefault(b => hz >= b.LowHz && hz <= b.HighHz)?.Name;
 
-    private static Band? Find(string band) =>
+    internal static Band? Find(string band) =>
         Bands.FirstOrDefault(b => string.Equals(b.Name, band, StringComparison.OrdinalIgnoreCase));
 
     /// <summary>The FT4 calling frequency of the band, where it has one.</summary>

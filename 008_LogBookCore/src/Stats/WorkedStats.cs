@@ -39,8 +39,8 @@ public static class WorkedStats
 
     private static bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
 
-    private static WorkedState State(IReadOnlyCollection<WorkedQso> qsos, Func<WorkedQso, bool> confirmed) =>
-        qsos.Any(confirmed) ? WorkedState.Confirmed : qsos.Count > 0 ? WorkedState.Worked : WorkedState.NotWorked;
+    internal static WorkedState State<T>(IEnumerable<T> qsos, Func<T, bool> confirmed) =>
+        qsos.Any(confirmed) ? WorkedState.Confirmed : qsos.Any() ? WorkedState.Worked : WorkedState.NotWorked;
 
     /// <summary>The statistics of one call: entity holds the QSOs with its entity, sameSquare those
     /// in its 4-character square; band and mode (ADIF) are the ones being entered.</summary>
