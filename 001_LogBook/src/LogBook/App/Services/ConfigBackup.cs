@@ -1,6 +1,7 @@
 using System.IO.Compression;
 using System.Text.Json;
 using LogBook.Core.Settings;
+using LogBook.Data;
 
 namespace LogBook.App.Services;
 
@@ -90,7 +91,7 @@ public static class ConfigBackup
         if (File.Exists(store.SettingsFile))
         {
             Directory.CreateDirectory(Replaced(store));
-            Create(Path.Combine(Replaced(store), $"logstation-config-{Stamp(nowUtc)}.zip"), store,
+            Create(Path.Combine(Replaced(store), $"{BackupController.ConfigPrefix}-{BackupService.Stamp(nowUtc)}.zip"), store,
                 new ConfigBackupInfo { CreatedUtc = nowUtc, Computer = Environment.MachineName }, null);
         }
         using (var zip = ZipFile.OpenRead(PendingZip(store)))
@@ -114,7 +115,7 @@ public static class ConfigBackup
         if (File.Exists(databasePath))
         {
             Directory.CreateDirectory(Replaced(store));
-            var aside = Path.Combine(Replaced(store), $"{Path.GetFileNameWithoutExtension(databasePath)}-{Stamp(nowUtc)}.sqlite");
+            var aside = Path.Combine(Replaced(store), $"{Path.GetFileNameWithoutExtension(databasePath)}-{BackupService.Stamp(nowUtc)}.sqlite");
             // SQLite's journal files go with their database.
             foreach (var suffix in new[] { "", "-wal", "-shm" }.Where(x => File.Exists(databasePath + x)))
                 File.Move(databasePath + suffix, aside + suffix, overwrite: true);
@@ -122,6 +123,4 @@ public static class ConfigBackup
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(databasePath))!);
         File.Move(snapshot, databasePath);
     }
-
-    private static string Stamp(DateTime utc) => utc.ToString("yyyyMMdd-HHmmss");
 }

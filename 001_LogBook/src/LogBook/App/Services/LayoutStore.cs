@@ -1,5 +1,6 @@
 using Dock.Model.Core;
 using Dock.Serializer.SystemTextJson;
+using LogBook.App.ViewModels;
 using System.Collections.ObjectModel;
 
 namespace LogBook.App.Services;
@@ -30,7 +31,7 @@ public static class LayoutStore
             var layout = serializer.Deserialize<IDock>(File.ReadAllText(path));
             // Active and default panels come back as copies: they are pointed again at the
             // panels of the list, by Id.
-            foreach (var dock in Docks(layout))
+            foreach (var dock in MainWindowViewModel.AllDockables(layout!).OfType<IDock>())
             {
                 dock.ActiveDockable = dock.VisibleDockables?.FirstOrDefault(d => d.Id == dock.ActiveDockable?.Id);
                 dock.DefaultDockable = dock.VisibleDockables?.FirstOrDefault(d => d.Id == dock.DefaultDockable?.Id);
@@ -54,15 +55,11 @@ public static class LayoutStore
         var serializer = new DockSerializer(typeof(ObservableCollection<>));
         // The owners point back up the tree and the serializer loses track of them (an object
         // cycle): they are left out while writing and put back afterwards.
-        var owners = Docks(layout).SelectMany(d => d.VisibleDockables ?? []).Prepend(layout).Select(d => (d, d.Owner, d.OriginalOwner)).ToList();
+        var owners = MainWindowViewModel.AllDockables(layout).Select(d => (d, d.Owner, d.OriginalOwner)).ToList();
         foreach (var (d, _, _) in owners) { d.Owner = null; d.OriginalOwner = null; }
         try { File.WriteAllText(PathFor(profile), serializer.Serialize(layout)); }
         finally { foreach (var (d, owner, original) in owners) { d.Owner = owner; d.OriginalOwner = original; } }
     }
-
-    /// <summary>The dock and every dock below it.</summary>
-    private static IEnumerable<IDock> Docks(IDock? dock)
-        => dock is null ? [] : [dock, .. (dock.VisibleDockables ?? []).OfType<IDock>().SelectMany(Docks)];
 
     public static void Delete(string profile)
     {

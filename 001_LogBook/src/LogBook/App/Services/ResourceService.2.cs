@@ -29,10 +29,12 @@ public static partial class ResourceService
             // Si prova la lettura prima di sostituire il file buono.
             var fresh = ClubLogPath + ".new";
             await WriteAsync(fresh, bytes, ct);
-            try { ClubLogCty.LoadFile(fresh); }
+            ClubLogCty cty;
+            try { cty = ClubLogCty.LoadFile(fresh); }
             catch (Exception) { File.Delete(fresh); return new ResourceResult("Club Log", false, loc["res.notAList"]); }
             File.Move(fresh, ClubLogPath, true);
-            LoadClubLog();
+            ClubLog = cty;
+            ApplyClubLog();
             Changed?.Invoke(null, EventArgs.Empty);
             return new ResourceResult("Club Log", true, loc.Format("res.clubLogLoaded",
                 ClubLog?.ExceptionCount ?? 0, ClubLog?.InvalidCount ?? 0, ClubLogDate?.ToString("g") ?? ""));

@@ -582,7 +582,7 @@ public sealed partial class UploadController : ObservableObject
                 tagged["APP_LOGSTATION_MOTIVO"] = matcher.Why(r);
                 if (miss.Nearest is { } n)
                 {
-                    tagged["APP_LOGSTATION_VICINO"] = $"{n.Callsign} {n.StartUtc.ToString("yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)} {n.Band} {n.Mode}{(n.Submode is null ? "" : "/" + n.Submode)}";
+                    tagged["APP_LOGSTATION_VICINO"] = Describe(n.Callsign, n.StartUtc, n.Band, n.Mode, n.Submode);
                     tagged["APP_LOGSTATION_QSO"] = n.Id.ToString();
                 }
                 if (miss.Minutes is { } min) tagged["APP_LOGSTATION_MINUTI"] = min.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
@@ -648,8 +648,10 @@ public sealed partial class UploadController : ObservableObject
         return plan;
     }
 
-    static string Describe(Qso q)
-        => $"{q.Callsign} {q.QsoStartUtc.ToString("yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)} {q.Band} {q.Mode}{(q.Submode is null ? "" : "/" + q.Submode)}";
+    static string Describe(Qso q) => Describe(q.Callsign, q.QsoStartUtc, q.Band, q.Mode, q.Submode);
+
+    static string Describe(string call, DateTime start, string band, string mode, string? submode)
+        => $"{call} {start.ToString("yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture)} {band} {mode}{(submode is null ? "" : "/" + submode)}";
 
     /// <summary>Chiave al singolare (.one) quando il numero è 1</summary>
     static string Count(string key, int n, params object[] more)

@@ -122,7 +122,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
     /// Depth-first over visible dockables only; pinned and floating content is not reached, which
     /// is why IsUsable checks those collections separately.
     /// </summary>
-    private static System.Collections.Generic.IEnumerable<IDockable> AllDockables(IDockable root)
+    internal static System.Collections.Generic.IEnumerable<IDockable> AllDockables(IDockable root)
     {
         yield return root;
         if (root is IDock dock && dock.VisibleDockables is not null)

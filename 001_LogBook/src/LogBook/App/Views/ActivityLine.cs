@@ -87,7 +87,7 @@ public sealed partial class ActivityLine : SelectableTextBlock
             var call = new Run( marked.Groups[ 2 ].Value ) { FontWeight = FontWeight.Bold };
             call.Bind(
                 TextElement.ForegroundProperty,
-                this.GetResourceObservable( "LbAccent" ) );
+                this.GetResourceObservable( "AccentBrush" ) );
             inlines.Add( call );
             inlines.Add( new Run( marked.Groups[ 3 ].Value ) );
 
