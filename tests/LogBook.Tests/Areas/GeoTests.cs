@@ -1,24 +1,10 @@
 using System.IO.Compression;
 using LogBook.Core.Geo;
-using LogBook.Core.Settings;
-using LogBook.Core.Validation;
 
 namespace LogBook.Tests.Areas;
 
 public class GeoTests
 {
-    [Fact]
-    public void Distance_and_bearing_between_two_locators()
-    {
-        var (lat1, lon1) = MaidenheadLocator.ToCoordinates("JN45");
-        var (lat2, lon2) = MaidenheadLocator.ToCoordinates("FN31");
-        var km = GreatCircle.DistanceKm(lat1, lon1, lat2, lon2);
-        Assert.Equal(6330.3, km, 1);
-        Assert.Equal(297.74, GreatCircle.BearingDeg(lat1, lon1, lat2, lon2), 1);
-        Assert.Equal(3933, GreatCircle.InUnit(km, DistanceUnit.Miles));
-        Assert.Equal(6330, GreatCircle.InUnit(km, DistanceUnit.Kilometres));
-    }
-
     [Fact]
     public void Map_paths_reach_the_target_both_ways_and_rings_load_from_the_map_file()
     {

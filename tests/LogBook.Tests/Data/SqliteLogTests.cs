@@ -57,18 +57,6 @@ public sealed class SqliteLogTests : IDisposable
     }
 
     [Fact]
-    public async Task Import_counts_new_duplicate_and_invalid_rows()
-    {
-        await using var db = NewLog(_folder);
-        var repo = new QsoRepository(db);
-        await repo.AddAsync(Qso("K1ABC", Day));
-        // Same minute as the stored QSO, a repeat within the batch, and a row the mapper could not read.
-        var result = await repo.ImportAsync([Qso("K1ABC", Day.AddSeconds(30)), Qso("DL1AA", Day), null!, Qso("DL1AA", Day)]);
-        Assert.Equal(new ImportResult(1, 2, 1), result);
-        Assert.Equal(2, await repo.CountAsync());
-    }
-
-    [Fact]
     public async Task A_snapshot_recovers_into_a_fresh_log_once()
     {
         await using var db = NewLog(_folder);

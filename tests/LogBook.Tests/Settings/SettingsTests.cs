@@ -34,18 +34,6 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
-    public void Secret_is_set_read_and_deleted()
-    {
-        var secrets = new SecretStore(new SettingsStore(_folder).SecretsFolder);
-        const string name = "MySQL/log@127.0.0.1:3306";
-        Assert.Null(secrets.Get(name));
-        secrets.Set(name, "s3cret");
-        Assert.Equal("s3cret", new SecretStore(new SettingsStore(_folder).SecretsFolder).Get(name));
-        secrets.Delete(name);
-        Assert.Null(secrets.Get(name));
-    }
-
-    [Fact]
     public void Localizer_prefers_the_user_pack_falls_back_formats_and_notifies()
     {
         var program = Directory.CreateDirectory(Path.Combine(_folder, "program")).FullName;

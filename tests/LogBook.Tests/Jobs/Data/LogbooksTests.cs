@@ -1,6 +1,5 @@
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
-using Avalonia.Threading;
 using Avalonia.VisualTree;
 using LogBook.App.Services;
 using LogBook.App.ViewModels;
@@ -20,15 +19,7 @@ public class LogbooksTests
     private static readonly DateTime Day = new(2024, 5, 1, 10, 0, 0, DateTimeKind.Utc);
 
     /// <summary>Lets the UI thread run until <paramref name="done"/> holds (work on the server ends on the pool).</summary>
-    internal static async Task Until(Func<bool> done)
-    {
-        for (var i = 0; i < 200 && !done(); i++)
-        {
-            await Task.Delay(50);
-            Dispatcher.UIThread.RunJobs();
-        }
-        Assert.True(done());
-    }
+    internal static Task Until(Func<bool> done) => Online.Ui.Until(done);
 
     /// <summary>The window as MainWindow.OnLogbooks opens it.</summary>
     private static LogbooksViewModel Open(MainWindow main)

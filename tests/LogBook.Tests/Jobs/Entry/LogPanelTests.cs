@@ -50,15 +50,8 @@ public class LogPanelTests
         grid.ContextMenu!.Items.OfType<MenuItem>().Single(m => m.Header is string h && h == AppServices.Loc[key])
             .RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
 
-    /// <summary>Lets the UI run (timers, posted work) until <paramref name="done"/>, for at most five seconds.</summary>
-    internal static async Task Until(Func<bool> done)
-    {
-        for (int i = 0; i < 250 && !done(); i++)
-        {
-            await Task.Delay(20);
-            Dispatcher.UIThread.RunJobs();
-        }
-    }
+    /// <summary>Lets the UI run (timers, posted work) until <paramref name="done"/> holds.</summary>
+    internal static Task Until(Func<bool> done) => Online.Ui.Until(done);
 
     [AvaloniaFact]
     public async Task Search_column_options_row_colours_and_copy_of_the_selection()

@@ -19,7 +19,7 @@ namespace LogBook.Tests.Jobs.Radio;
 public class RadioJobTests
 {
     /// <summary>Waits up to 10 s for <paramref name="ok"/>, the UI thread running meanwhile.</summary>
-    internal static Task Until(Func<bool> ok) => Proc.Until(() => { Dispatcher.UIThread.RunJobs(); return Task.FromResult(ok()); });
+    internal static Task Until(Func<bool> ok) => Online.Ui.Until(ok);
 
     /// <summary>A left click at the middle of <paramref name="c"/>, through the window's input.</summary>
     internal static void Click(Window w, Control c)
