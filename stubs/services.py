@@ -198,10 +198,7 @@ def eqsl_inbox(q):
     if not eqsl_login(user, q.query.get("Password")):
         return text("<HTML><BODY>Error: You have specified an invalid password</BODY></HTML>", ctype="text/html")
     since = q.query.get("RcvdSince", "")
-    if q.query.get("ConfirmedOnly") == "1":
-        cards = [(c, d) for r, c, d in confirmed("eqsl", user.upper())]
-    else:
-        cards = [(c, c.get("QSLRDATE") or c["_date"]) for c in CONFIRMS[("eqsl", user.upper())]]
+    cards = [(c, d) for r, c, d in confirmed("eqsl", user.upper())]  # the program asks ConfirmedOnly=1
     recs = [dict(c, RCVD_DATE=d, QSL_SENT="Y", QSL_SENT_VIA="E") for c, d in cards if d >= since]
     if not recs:
         return text("<HTML><BODY>There are no log entries for this request</BODY></HTML>", ctype="text/html")
@@ -219,10 +216,8 @@ def lotw_report(q):
         return text("<HTML><BODY>Username/password incorrect</BODY></HTML>", ctype="text/html")
     since = q.query.get("qso_qslsince", "").replace("-", "")
     own = q.query.get("qso_owncall", "").upper()
-    if q.query.get("qso_qsl") == "yes":
-        rows = [{**c, **r, "QSL_RCVD": "Y", "QSLRDATE": d} for r, c, d in confirmed("lotw", user) if d >= since]
-    else:
-        rows = [dict(r, QSL_RCVD="N") for r in LOGS[("lotw", user)]]
+    # the program asks qso_qsl=yes: the confirmed QSOs only
+    rows = [{**c, **r, "QSL_RCVD": "Y", "QSLRDATE": d} for r, c, d in confirmed("lotw", user) if d >= since]
     rows = [r for r in rows if not own or r.get("STATION_CALLSIGN", "").upper() == own]
     return text(adif_file(rows, f"ARRL Logbook of the World Status Report\n<APP_LoTW_NUMREC:{len(str(len(rows)))}>"
                                 f"{len(rows)}").replace("<EOH>", "<eoh>"))
