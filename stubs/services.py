@@ -8,7 +8,8 @@ LOGSTATION_SERVICES_BASE=http://127.0.0.1:PORT. It keeps what is uploaded and se
 
 Start: python3 stubs/services.py CONFIG.json [PORT]  (PORT 0 takes a free one; the first line
 printed ends with it). CONFIG holds the accounts and the callbook data, e.g.
-  {"qrz": {"API-KEY": "IZ0ABC"}, "qrzxml": {"user": "pw"}, "hamqth": {"user": "pw"},
+  {"qrz": {"API-KEY": "IZ0ABC"}, "qrzxml": {"user": "pw", "subscriber": {"password": "pw", "subexp":
+   "Fri Jan 1 00:00:00 2027"}}, "hamqth": {"user": "pw"},
    "eqsl": {"IZ0ABC": "pw"}, "lotw": {"IZ0ABC": "pw"}, "hrdlog": {"IZ0ABC": "upload code"},
    "clublog": [{"email": "a@b.c", "password": "pw", "token": "cl_x", "calls": ["IZ0ABC"]}],
    "clublog_api": ["app key"],
@@ -342,9 +343,10 @@ def hrdlog(q):
     recs = [r for r in adif_parse(f.get("ADIFData", "")) if r.get("CALL")]
     if not recs:
         return xml("<error>Invalid ADIF record</error>")
-    if all(store("hrdlog", call, r)[1] for r in recs):
+    dupes = [store("hrdlog", call, r)[1] for r in recs]
+    if all(dupes):
         return xml("<error>Duplicate QSO</error>")
-    return xml(f"<insert>{len(recs)}</insert>")
+    return xml(f"<insert>{dupes.count(False)}</insert>")
 
 
 def hamqth_log(q):
@@ -379,11 +381,14 @@ def qrz_xml(q):
 
     a, now = q.query, datetime.now(timezone.utc).strftime("%a %b %d %H:%M:%S %Y")
     if "username" in a:
-        if CFG.get("qrzxml", {}).get(a["username"]) != a.get("password"):
+        acct = CFG.get("qrzxml", {}).get(a["username"])
+        acct = {"password": acct} if isinstance(acct, str) else acct or {}
+        if acct.get("password") != a.get("password"):
             return doc(f"<Session><Error>Username/password incorrect</Error><GMTime>{now}</GMTime></Session>")
         key = secrets.token_hex(16)
         SESSIONS.add(key)
-        return doc(f"<Session><Key>{key}</Key><Count>0</Count><SubExp>non-subscriber</SubExp>"
+        sub = escape(acct.get("subexp", "non-subscriber"))
+        return doc(f"<Session><Key>{key}</Key><Count>0</Count><SubExp>{sub}</SubExp>"
                    f"<GMTime>{now}</GMTime></Session>")
     if a.get("s") not in SESSIONS:
         return doc(f"<Session><Error>Session Timeout</Error><GMTime>{now}</GMTime></Session>")

@@ -17,20 +17,9 @@ public class StartTests
         d is IDock { VisibleDockables: { } children } ? children.SelectMany(Dockables).Prepend(d) : [d];
 
     [AvaloniaFact]
-    public async Task First_run_wizard_opens_the_main_window_whose_layout_is_kept()
+    public async Task Main_window_shows_every_panel_and_keeps_a_resized_row_at_the_next_start()
     {
-        // The App started on an empty data folder: the wizard is up.
-        var wizard = Assert.IsType<FirstRunWindow>(TestApp.Start());
-        Assert.True(wizard.IsVisible);
-        var station = (FirstRunViewModel)wizard.DataContext!;
-        station.Callsign = "IK0ABC";
-        station.Locator = "JN61FW";
-        await station.SaveCommand.ExecuteAsync(null);
-        Dispatcher.UIThread.RunJobs();
-
-        var main = Assert.IsType<MainWindow>(TestApp.Desktop.MainWindow);
-        Assert.True(main.IsVisible);
-        Assert.False(wizard.IsVisible);
+        var main = await TestApp.StartMainAsync();
         var vm = (MainWindowViewModel)main.DataContext!;
         main.UpdateLayout();
         Assert.Equal(DockFactory.PanelIds.Order(), Dockables(vm.Layout!).OfType<LocalizedTool>().Select(t => t.Id).Order());

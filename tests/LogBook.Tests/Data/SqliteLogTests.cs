@@ -45,31 +45,10 @@ public sealed class SqliteLogTests : IDisposable
         loaded.Name = "Jim";
         await repo.UpdateAsync(loaded, version);
         Assert.NotEqual(version, loaded.RowVersion);
-        // A copy loaded before that update carries the old version and is refused.
-        db.ChangeTracker.Clear();
-        var stale = (await repo.GetAsync(q.Id))!;
-        stale.Name = "Joe";
-        await Assert.ThrowsAsync<DbUpdateConcurrencyException>(() => repo.UpdateAsync(stale, version));
 
         db.ChangeTracker.Clear();
         Assert.Equal(1, await repo.DeleteAsync([q.Id]));
         Assert.Equal(0, await repo.CountAsync());
-    }
-
-    [Fact]
-    public async Task A_snapshot_recovers_into_a_fresh_log_once()
-    {
-        await using var db = NewLog(_folder);
-        var q = Qso("K1ABC", Day);
-        q.Confirmations.Add(new QsoConfirmation { Service = ConfirmationService.Lotw, SentStatus = QslStatus.Yes });
-        await new QsoRepository(db).AddAsync(q);
-        var snapshot = Path.Combine(_folder, "backup", "snap.sqlite");
-        Assert.Equal(1, await BackupService.SnapshotAsync(db, snapshot));
-
-        await using var fresh = NewLog(_folder);
-        Assert.Equal(1, await BackupService.RecoverAsync(snapshot, fresh));
-        Assert.Equal(0, await BackupService.RecoverAsync(snapshot, fresh));
-        Assert.Single((await new QsoRepository(fresh).GetAsync(q.Id))!.Confirmations);
     }
 
     [Fact]

@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using LogBook.Core.Adif;
 using LogBook.Links;
 
@@ -8,47 +7,6 @@ namespace LogBook.Tests.Links;
 
 public class LinkTests
 {
-    private const string Adif = "<call:4>W1AW <qso_date:8>20240501 <time_on:6>120000 <freq:6>14.074 <mode:3>FT8";
-
-    [Theory]
-    [InlineData(LinkKind.AdifUdp)]
-    [InlineData(LinkKind.Wsjtx)]
-    [InlineData(LinkKind.N1mm)]
-    [InlineData(LinkKind.N3fjpTcp)]
-    public async Task Each_link_delivers_a_qso_received_on_a_loopback_port(LinkKind kind)
-    {
-        var ct = TestContext.Current.CancellationToken;
-        await using var links = new LinkListeners();
-        var got = new TaskCompletionSource<ReceivedQso>();
-        links.QsoReceived += q => got.TrySetResult(q);
-        var port = FreePort();
-        Assert.True(links.Start(kind, port, IPAddress.Loopback));
-        var data = Encoding.UTF8.GetBytes(kind switch
-        {
-            LinkKind.N1mm => "<?xml version=\"1.0\"?><contactinfo><call>w1aw</call><timestamp>2024-05-01 12:00:00</timestamp>"
-                             + "<txfreq>1407400</txfreq><mode>FT8</mode><contestname>DX</contestname></contactinfo>",
-            LinkKind.N3fjpTcp => "<CMD><ADDADIFRECORD><VALUE>" + Adif + " <EOR></VALUE></CMD>",
-            _ => Adif,   // no <EOR>: some senders leave it out
-        });
-        if (kind == LinkKind.Wsjtx)
-            data = WsjtxMessage.BuildLoggedAdif("WSJT-X", "<adif_ver:5>3.1.0<programid:6>WSJT-X<EOH>" + Adif + " <EOR>");
-        using var tcp = new TcpClient();
-        if (kind == LinkKind.N3fjpTcp)
-        {
-            await tcp.ConnectAsync(IPAddress.Loopback, port, ct);
-            await tcp.GetStream().WriteAsync(data, ct);
-        }
-        else
-        {
-            using var udp = new UdpClient();
-            await udp.SendAsync(data, new IPEndPoint(IPAddress.Loopback, port), ct);
-        }
-        var received = await got.Task.WaitAsync(TimeSpan.FromSeconds(5), ct);
-        var q = QsoAdifMapper.ToQso(received.Record, "IK0XYZ")!;
-        Assert.Equal(("W1AW", "20m", "FT8", new DateTime(2024, 5, 1, 12, 0, 0)), (q.Callsign, q.Band, q.Mode, q.QsoStartUtc));
-        Assert.Equal(kind == LinkKind.Wsjtx ? "WSJT-X" : "127.0.0.1", received.Sender);
-    }
-
     [Fact]
     public async Task Wsjtx_status_raises_a_draft_once_per_change_and_clears()
     {

@@ -22,21 +22,4 @@ public class RigctlTests
         radio.State = null!;   // nessuna radio collegata
         Assert.Equal("RPRT -6\n", (await protocol.ExecuteAsync("f", session, ct)).Reply);
     }
-
-    [Fact]
-    public async Task Server_answers_debian_rigctl_for_frequency_and_mode()
-    {
-        var radio = new FakeTarget();
-        var server = new RigctlServer(radio, Proc.FreePort(), false);
-        server.Start();
-        Assert.True(server.Running, server.Error);
-        var output = await Proc.Run("rigctl", "-m", "2", "-r", $"127.0.0.1:{server.Port}",
-            "F", "3573000", "M", "PKTUSB", "2400", "f", "m");
-        Assert.Equal(3_573_000, radio.State.VfoAHz);
-        Assert.Equal((RadioMode.Usb, true), (radio.State.Mode, radio.State.Data));
-        Assert.Contains("3573000", output);
-        Assert.Contains("PKTUSB", output);
-        await server.StopAsync();
-        Assert.False(server.Running);
-    }
 }

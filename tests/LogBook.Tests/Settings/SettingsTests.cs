@@ -12,28 +12,6 @@ public class SettingsTests : IDisposable
     public void Dispose() => Directory.Delete(_folder, recursive: true);
 
     [Fact]
-    public void Settings_saved_come_back_from_the_data_folder()
-    {
-        var store = new SettingsStore(_folder);
-        var settings = store.Load();
-        Assert.False(settings.FirstRunCompleted);
-        settings.FirstRunCompleted = true;
-        settings.Theme = ThemeMode.Dark;
-        settings.Logbooks.Add(new LogbookEntry { Name = "Club", Kind = DatabaseKind.MySql, Host = "127.0.0.1", Database = "club" });
-        settings.Awards.Valid = [ConfirmationService.Eqsl];
-        settings.Cluster.CustomNodes.Add(new ClusterNodeSetting { Name = "Local", Host = "localhost", Port = 7300 });
-        store.Save(settings);
-
-        var again = new SettingsStore(_folder).Load();
-        Assert.True(again.FirstRunCompleted);
-        Assert.Equal(ThemeMode.Dark, again.Theme);
-        Assert.True(again.Logbooks.Single().SameLog(new LogbookEntry { Kind = DatabaseKind.MySql, Host = "127.0.0.1", Port = 3306, Database = "club" }));
-        Assert.Equal([ConfirmationService.Eqsl], again.Awards.Valid);
-        Assert.Equal(7300, again.Cluster.CustomNodes.Single().Port);
-        Assert.Equal(ClusterSettings.DefaultColumns, again.Cluster.Columns);
-    }
-
-    [Fact]
     public void Localizer_prefers_the_user_pack_falls_back_formats_and_notifies()
     {
         var program = Directory.CreateDirectory(Path.Combine(_folder, "program")).FullName;

@@ -150,7 +150,7 @@ public class LinksJobTests
         (vm.Programs[^1].Path, vm.Programs[^1].Arguments) = (script, "--band 20m");
         Save(window);
 
-        var item = ProgramsMenu(main).Items.OfType<MenuItem>().First();
+        var item = ProgramsMenu(main).Items.OfType<MenuItem>().Single(i => Equals(i.Header, AppServices.Loc.Format("links.open", vm.Programs[^1].Name)));
         Assert.True(item.IsEnabled);
         Click(item);
         for (var i = 0; i < 50 && !File.Exists(mark); i++) await Task.Delay(100, TestContext.Current.CancellationToken);

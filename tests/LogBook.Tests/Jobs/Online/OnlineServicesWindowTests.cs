@@ -42,7 +42,7 @@ public sealed class OnlineServicesWindowTests(StandIn standIn) : IClassFixture<S
         u.EqslPassword = "eqslpass";
         await Task.WhenAll(vm.TestQrzCommand.ExecuteAsync(null), vm.TestHamCommand.ExecuteAsync(null),
             u.TestQrzCommand.ExecuteAsync(null), u.TestEqslCommand.ExecuteAsync(null), u.TestLotwCommand.ExecuteAsync(null));
-        Assert.Equal((loc["online.qrzNoSub"], loc["online.hamOk"], loc.Format("upload.qrzOk", "IZ0ABC · 0 QSO"),
+        Assert.Equal((loc.Format("online.qrzOk", "Fri Jan 1 00:00:00 2027"), loc["online.hamOk"], loc.Format("upload.qrzOk", "IZ0ABC · 0 QSO"),
                 loc["upload.loginOk"], loc["upload.tqslFound"] + " " + loc["upload.loginOk"]),
             (vm.QrzResult, vm.HamResult, u.QrzResult, u.EqslResult, u.LotwResult));
 

@@ -62,7 +62,7 @@ public class ClusterJobTests
         var list = view.FindControl<ListBox>("SpotList")!;
         list.SelectedItem = cluster.Spots[0];
         list.RaiseEvent(new KeyEventArgs { RoutedEvent = InputElement.KeyDownEvent, Key = Key.Enter });
-        await Until(() => RadioController.Instance.State?.VfoAHz == 7_025_000);
+        await Until(() => RadioController.Instance.State?.VfoAHz == 7_025_000 && form.Callsign == "JA1XYZ");
         Assert.Equal(("JA1XYZ", "40m", "CW"), (form.Callsign, form.Band, form.Mode));
 
         // Columns chosen in the panel: the header follows and the choice is kept.

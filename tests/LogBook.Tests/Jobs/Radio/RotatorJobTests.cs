@@ -22,20 +22,15 @@ public class RotatorJobTests
     [AvaloniaFact]
     public async Task Antenna_flyout_and_map_menu_turn_the_rotator_whose_heading_the_station_bar_shows()
     {
-        // The rotator's UDP port is set in the data folder; the next start, with RotoStation found
-        // (set here: there is none on this machine), polls the rotator stand-in there.
-        await TestApp.StartMainAsync();
-        var port = Proc.FreePort();
-        AppServices.Settings.Rotator.UdpPort = port;
-        AppServices.SaveSettings();
-        using var rotor = Proc.Stub("pst_rotator.py", port.ToString(), "180");
-        RotatorController.IsInstalled = true;
+        // RotoStation's stand-in (stubs/RotoStation) lies beside the program, as the build puts it: the
+        // program finds it, and starts it at the first turn, as the rotator does not answer yet.
+        Assert.True(RotatorController.IsInstalled);
+        var main = await TestApp.StartMainAsync();
         try
         {
-            var main = Assert.IsType<MainWindow>(TestApp.Start(AppServices.Store.DataFolder));
             var antenna = main.FindControl<Control>("AntennaDisplay")!;
             var heading = antenna.GetVisualDescendants().OfType<TextBlock>().Last();
-            await Until(() => heading.Text == "000°");
+            Assert.Equal("---°", heading.Text);
 
             // The antenna flyout: a heading typed and Enter.
             Click(main, antenna);
@@ -64,11 +59,14 @@ public class RotatorJobTests
             Click(main, antenna);
             box.GetVisualParent()!.GetVisualDescendants().OfType<Button>().Single(b => b.Content as string == "■")
                 .RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
-            await Task.Delay(3500, TestContext.Current.CancellationToken);   // the turn would take 1 s, a poll comes every 2 s
+            await Task.Delay(3500, TestContext.Current.CancellationToken);   // the turn would take 6 s, a poll comes every 2 s
             Dispatcher.UIThread.RunJobs();
             Assert.NotEqual($"{(bearing + 180) % 360:000}°", heading.Text);
+        }
+        finally
+        {
+            foreach (var p in System.Diagnostics.Process.GetProcessesByName("RotoStation")) p.Kill(true);
             main.Close();
         }
-        finally { RotatorController.IsInstalled = false; }
     }
 }

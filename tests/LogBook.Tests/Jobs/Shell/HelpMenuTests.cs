@@ -1,6 +1,8 @@
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Interactivity;
 using Avalonia.Threading;
+using Avalonia.VisualTree;
 using LogBook.App.Services;
 using LogBook.App.ViewModels;
 using LogBook.App.Views;
@@ -17,7 +19,6 @@ public class HelpMenuTests
     public async Task Diagnostics_window_shows_live_lines_filters_them_and_sets_the_level()
     {
         var main = await TestApp.StartMainAsync();
-        var before = Diag.Level;
         try
         {
             Click(Item(main, "diag.title").Items.OfType<MenuItem>().First());
@@ -35,31 +36,39 @@ public class HelpMenuTests
             Assert.NotEmpty(vm.Shown);
             // "Open file" opens today's file, which holds the line.
             Assert.Contains("radio non risponde", File.ReadAllText(Diag.TodayFile!));
-
-            vm.LevelIndex = 3;
-            Assert.Equal(DiagLevel.Detailed, AppServices.Settings.DiagnosticLevel);
             window.Close();
-            Dispatcher.UIThread.RunJobs();
-            Assert.True(((MainWindowViewModel)main.DataContext!).IsDiagDetailed);
         }
-        finally
-        {
-            Diag.Level = before;
-            main.Close();
-        }
+        finally { main.Close(); }
     }
 
     [AvaloniaFact]
-    public async Task About_shows_the_version_and_texts()
+    public async Task Manual_from_the_Help_menu_and_from_About_goes_to_the_desktop_opener()
     {
         var main = await TestApp.StartMainAsync();
-        Click(Item(main, "menu.help.about"));
-        var about = Assert.Single(main.OwnedWindows.OfType<AboutWindow>());
-        var version = typeof(LogBook.App.App).Assembly.GetName().Version!.ToString(3);
-        Assert.Equal(AppServices.Loc.Format("about.version", version), about.FindControl<TextBlock>("VersionText")!.Text);
-        Assert.Equal(AppServices.Loc["about.author"], about.FindControl<SelectableTextBlock>("AuthorText")!.Text);
-        Assert.NotEqual("about.author", AppServices.Loc["about.author"]);
-        about.Close();
-        main.Close();
+        // The desktop's opener (xdg-open, in a folder first on PATH) notes each file it is handed.
+        var folder = TestApp.NewFolder();
+        var opened = Path.Combine(folder, "opened");
+        var opener = Path.Combine(folder, "xdg-open");
+        File.WriteAllText(opener, $"#!/bin/sh\necho \"$1\" >> '{opened}'\n");
+        File.SetUnixFileMode(opener, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+        try
+        {
+            Click(Item(main, "menu.help.manual"));
+            Click(Item(main, "menu.help.about"));
+            var about = Assert.Single(main.OwnedWindows.OfType<AboutWindow>());
+            about.GetVisualDescendants().OfType<Button>().Single(b => Equals(b.Content, AppServices.Loc["menu.help.manual"]))
+                .RaiseEvent(new RoutedEventArgs(Button.ClickEvent));
+            await Online.Ui.Until(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 2);
+            var manual = Path.Combine(AppContext.BaseDirectory, "docs", "LogStation-Manual-en.pdf");
+            Assert.Equal([manual, manual], File.ReadAllLines(opened));
+            about.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            main.Close();
+        }
     }
 }

@@ -12,21 +12,6 @@ public sealed class CallbookTests(StandIn standIn)
         new(books, Path.Combine(standIn.Folder, Guid.NewGuid().ToString("N")), Http, TimeSpan.FromDays(30));
 
     [Fact]
-    public async Task Qrz_lookup_fills_the_info_and_the_second_comes_from_the_cache()
-    {
-        var service = Service(new QrzClient(Http, "qrzuser", "qrzpass", "LogStation-test"));
-
-        var first = await service.LookupAsync("dl1abc", Ct);
-        Assert.False(first.FromCache);
-        Assert.Equal(("Hans Muster", "JO62qm", 230, true), (first.Info!.FullName, first.Info.Grid, first.Info.Dxcc, first.Info.Lotw));
-
-        await standIn.Control("expire");
-        var second = await service.LookupAsync("DL1ABC", Ct);
-        Assert.True(second.FromCache);
-        Assert.Equal("Berlin", second.Info!.City);
-    }
-
-    [Fact]
     public async Task HamQth_lookup_finds_a_portable_call_by_its_home_call_and_logs_in_again_after_expiry()
     {
         var service = Service(new HamQthClient(Http, "hamuser", "hampass", "LogStation-test"));

@@ -10,8 +10,8 @@ namespace LogBook.Tests.Online.Services;
 public sealed class StandIn : IAsyncLifetime
 {
     public const string Config = """
-        {"qrz": {"QRZ-KEY-1": "IZ0ABC"}, "qrzxml": {"qrzuser": "qrzpass"}, "hamqth": {"hamuser": "hampass"},
-         "eqsl": {"IZ0ABC": "eqslpass"}, "lotw": {"IZ0ABC": "lotwpass"}, "hrdlog": {"IZ0ABC": "HRD-CODE"},
+        {"qrz": {"QRZ-KEY-1": "IZ0ABC"}, "qrzxml": {"qrzuser": {"password": "qrzpass", "subexp": "Fri Jan 1 00:00:00 2027"}},
+         "hamqth": {"hamuser": "hampass"}, "eqsl": {"IZ0ABC": "eqslpass"}, "lotw": {"IZ0ABC": "lotwpass"}, "hrdlog": {"IZ0ABC": "HRD-CODE"},
          "clublog": [{"email": "op@example.org", "password": "clpass", "token": "cl_token1", "calls": ["IZ0ABC"]}],
          "clublog_api": ["app-key"],
          "callbook": {

@@ -184,7 +184,7 @@ public sealed partial class UploadController : ObservableObject
     public static void MarkQueued(Qso q)
     {
         var added = new List<string>();
-        // Call is never queued. A service that already has a confirmation row for this QSO, in any
+        // Paper is never queued. A service that already has a confirmation row for this QSO, in any
         // state, gets no second one.
         foreach (var s in Enum.GetValues<ConfirmationService>().Where(s => s != ConfirmationService.Paper && SettingFor(s).Enabled))
             if (!q.Confirmations.Any(c => c.Service == s))
