@@ -1,6 +1,4 @@
-using LogBook.Core.Domain;
 using LogBook.Data;
-using LogBook.Data.Repositories;
 using MySql.Data.MySqlClient;
 
 namespace LogBook.Tests.Data;

@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using LogBook.Core.Domain;
 using LogBook.Core.Localization;
 using LogBook.Core.Settings;
 

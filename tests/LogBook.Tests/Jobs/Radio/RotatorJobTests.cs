@@ -9,9 +9,7 @@ using Avalonia.Threading;
 using Avalonia.VisualTree;
 using LogBook.App.Controls;
 using LogBook.App.Services;
-using LogBook.App.Views;
 using LogBook.Tests.App;
-using LogBook.Tests.Radio;
 using static LogBook.Tests.Jobs.Radio.RadioJobTests;
 
 namespace LogBook.Tests.Jobs.Radio;
