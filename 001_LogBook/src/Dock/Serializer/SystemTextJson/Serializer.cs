@@ -29,7 +29,7 @@ public class Serializer : IDockSerializer
         // so passing one that was already used makes these assignments throw.
         _options = options;
         var dockSerializerGeneratedJsonContext = new DockSerializerGeneratedJsonContext(_options);
-        _options.TypeInfoResolver = dockSerializerGeneratedJsonContext;
+        _options.TypeInfoResolver = new ValueTypeResolverProxy(dockSerializerGeneratedJsonContext);
         // Converters in this list are consulted in order and take precedence over the generated
         // metadata, so the first one whose CanConvert matches a type wins.
         _options.Converters.Add(DockTypeConverter0.Instance);
