@@ -299,7 +299,7 @@ public sealed partial class LogViewOptionsViewModel : ObservableObject
     {
         Colors = new ObservableCollection<RowColorOption>(
             Enum.GetValues<RowColor>().Select(
-                c => new RowColorOption(c, new SolidColorBrush(Color.Parse(RowBrushes.Preview(c)), 1))));
+                c => new RowColorOption(c, RowBrushes.Parse(RowBrushes.Preview(c), global::Avalonia.Media.Colors.Gray))));
 
         foreach (RowColorOption option in Colors)
         {
