@@ -766,7 +766,9 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
         }
 
         // Distance and bearing from the station's grid to the contact's locator, or to the entity's position from the countries file when no locator is given.
-        var station = await GetStationAsync();
+        StationProfile? station;
+        try { station = await GetStationAsync(); }
+        catch (Exception) { station = null; }
         MapContext.Current.Show(MapContext.HomeFor(station?.Gridsquare), MapContext.TargetFor(call, Locator));
         (double Lat, double Lon)? dest = MaidenheadLocator.IsValid(Locator)
             ? MaidenheadLocator.ToCoordinates(Locator)
