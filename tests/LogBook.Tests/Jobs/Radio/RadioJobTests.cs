@@ -129,6 +129,12 @@ public class RadioJobTests
         Assert.Null(TopLevel.GetTopLevel(main.FindControl<TextBox>("TuneBox")));
         Assert.Contains(main.OwnedWindows, w => w is RadioSettingsWindow { IsVisible: true });
         bar.ToggleRadioCommand.Execute(null);
+
+        // A stored Hamlib Icom model opens with the CI-V address saved with it, not the model's own.
+        AppServices.Settings.Cat.HamlibModel = 3073;
+        AppServices.Settings.Cat.CivAddress = 0x5E;
+        vm = (RadioSettingsViewModel)new RadioSettingsWindow().DataContext!;
+        Assert.Equal(("IC-7300", "5E"), (vm.HamlibModel?.Name, vm.CivAddress));
         main.Close();
         await RadioController.Instance.Service.StopAsync();
     }

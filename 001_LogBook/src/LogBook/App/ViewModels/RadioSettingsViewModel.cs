@@ -182,7 +182,9 @@ public sealed partial class RadioSettingsViewModel : ObservableObject
         FilterHamlib();
         // If the saved id is not in the list, the model is null, and Build rejects the form until
         // a model is picked.
+        var civ = CivAddress;
         HamlibModel = _allHamlib.FirstOrDefault(m => m.Id == _hamlibModelId);
+        CivAddress = civ;
     }
 
     void FilterHamlib()
