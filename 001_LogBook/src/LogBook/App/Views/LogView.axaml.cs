@@ -309,7 +309,8 @@ public partial class LogView : UserControl
     private async void OnCopyAdif(object? sender, RoutedEventArgs e) {
         var clipboard = TopLevel.GetTopLevel(this)?.Clipboard;
         if (clipboard == null) return;
-        var (records, version) = await SelectedAdifAsync();
+        List<AdifRecord> records; string version;
+        try { (records, version) = await SelectedAdifAsync(); } catch (Exception) { return; }
         // Unlike export, copying with nothing selected shows no message.
         if (records.Count == 0) return;
 
