@@ -66,7 +66,7 @@ public partial class MainWindow : Window
             ProgramBarMenu.IsChecked = AppServices.Settings.ShowProgramBar;
             // ActivateRequested may be raised off the UI thread, so BringToFront is posted to the
             // dispatcher.
-            Program.ActivateRequested += () => Dispatcher.UIThread.Post(BringToFront);
+            Program.ActivateRequested += OnActivateRequested;
             SharedLogWatcher.Instance.Start();
             if (ResourceService.WeeklyUpdateDue())
                 _ = ResourceService.UpdateAllAsync();
@@ -88,6 +88,7 @@ public partial class MainWindow : Window
                     await new LogbooksWindow().ShowDialog(this);
                 });
         };
+        Closed += (_, _) => Program.ActivateRequested -= OnActivateRequested;
         Closing += (_, _) =>
         {
             // State is saved before linked programs are stopped and the radio and cluster are
@@ -372,6 +373,8 @@ public partial class MainWindow : Window
                 AppServices.Loc.Format("import.error", ex.Message));
         }
     }
+
+    private void OnActivateRequested() => Dispatcher.UIThread.Post(BringToFront);
 
     /// <summary>Brings the main window up when a secondary launch hands off
     /// to this instance.</summary>
