@@ -316,6 +316,7 @@ public sealed class IcomCivRadio : IRadio, IAsyncDisposable {
                     // Each attempt waits at most ReplyTimeout, so with the default 400 ms an
                     // unanswered exchange gives up after about 800 ms.
                     Task done = await Task.WhenAny(pending.Reply.Task, Task.Delay(ReplyTimeout, ct));
+                    ct.ThrowIfCancellationRequested();
                     if (done != pending.Reply.Task) {
                         lastFault = new RadioException($"Nessuna risposta a {cmd:X2}h");
                         continue;   // tempo scaduto: ritenta
@@ -325,6 +326,9 @@ public sealed class IcomCivRadio : IRadio, IAsyncDisposable {
                 catch (RadioException) {
                     // A RadioException such as "port not open" is rethrown at once and not
                     // retried. Only other transport exceptions get the second attempt.
+                    throw;
+                }
+                catch (OperationCanceledException) when (ct.IsCancellationRequested) {
                     throw;
                 }
                 catch (Exception ex) {                              // malfunzionamento di trasporto: ripeti
