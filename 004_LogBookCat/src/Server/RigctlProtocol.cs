@@ -175,7 +175,7 @@ public sealed class RigctlProtocol
 
         // Il VFO anteposto agli argomenti si scarta, salvo nei comandi
         // in cui il VFO è l'argomento stesso.
-        if (args.Length > 0 && IsVfoName(args[0]) && cmd is not ("V" or "set_vfo_opt" or "get_vfo_info" or "S"))
+        if (args.Length > 0 && IsVfoName(args[0]) && cmd is not ("V" or "set_vfo_opt" or "get_vfo_info"))
             args = args[1..];
         // The echo name is the long form when the table has one, otherwise the command as parsed.
         var name = ShortToLong.TryGetValue(cmd, out var n) ? n : cmd;

@@ -18,6 +18,7 @@ public class RigctlTests
         Assert.Equal((7_074_000L, RadioMode.Usb, true), (radio.State.VfoAHz, radio.State.Mode, radio.State.Data));
         Assert.Equal("get_mode:\nMode: PKTUSB\nPassband: 2400\nRPRT 0\n", (await protocol.ExecuteAsync("+m", session, ct)).Reply);
         Assert.Equal("RPRT -1\n", (await protocol.ExecuteAsync("M NOSUCH", session, ct)).Reply);
+        Assert.Equal("RPRT 0\n", (await protocol.ExecuteAsync("S VFOA 1 VFOB", session, ct)).Reply);
         Assert.Equal(("", true), await protocol.ExecuteAsync("q", session, ct));
         radio.State = null!;   // nessuna radio collegata
         Assert.Equal("RPRT -6\n", (await protocol.ExecuteAsync("f", session, ct)).Reply);
