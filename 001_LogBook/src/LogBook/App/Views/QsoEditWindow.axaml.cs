@@ -1,121 +1,63 @@
-using System;
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Data;
 using Avalonia.Input;
-using Avalonia.Layout;
-using Avalonia.Media;
+using Avalonia.Interactivity;
+using Avalonia.Markup.Xaml;
+using Avalonia.Controls.Templates;
 using LogBook.App.Services;
+using LogBook.App.ViewModels;
+using System;
+using System.Threading.Tasks;
 
 namespace LogBook.App.Views;
 
+/// <summary>Dialog for editing one QSO.</summary>
 public partial class QsoEditWindow : Window
 {
-    private partial class ConfirmationRowTemplate
+    private QsoEditViewModel Vm => (QsoEditViewModel)DataContext!;
+
+    public QsoEditWindow()
     {
-        /// <summary>
-        /// Every binding here resolves against the row item set as DataContext. The services are
-        /// only needed to provide the button text.
-        /// </summary>
-        public static object Build(IServiceProvider services)
+        InitializeComponent();
+        // Le righe di conferme e riferimenti sono costruite in codice (QsoEditWindow.axaml.cs e .2).
+        ConfirmationList.ItemTemplate = new FuncDataTemplate<ConfirmationEdit>((_, _) => (Control)ConfirmationRowTemplate.Build(null!));
+        ReferenceList.ItemTemplate = new FuncDataTemplate<ReferenceEdit>((_, _) => BuildReferenceRow());
+    }
+
+    /// <summary>Opens the editor for a QSO; does nothing when it can't be loaded.</summary>
+    public static async Task OpenAsync(Window owner, Guid id)
+    {
+        QsoEditViewModel vm = new(id);
+        // Load first so no window opens when the QSO can't be loaded.
+        if (!await vm.LoadAsync()) return;
+
+        QsoEditWindow w = new() { DataContext = vm };
+        // Set after the window exists so confirm prompts are owned by this dialog rather than the
+        // owner window.
+        vm.Confirm = (title, text) => Dialogs.ConfirmAsync(w, title, text, AppServices.Loc["edit.resendOk"], true);
+        await w.ShowDialog(owner);
+    }
+
+    private async void OnSave(object? sender, RoutedEventArgs e)
+    {
+        // The dialog stays open unless SaveAsync reports success.
+        if (await Vm.SaveAsync()) Close();
+    }
+
+    private void OnCancel(object? sender, RoutedEventArgs e) => Close();
+
+    private async void OnDelete(object? sender, RoutedEventArgs e)
+    {
+        if (await QsoDeleteFlow.RunAsync(this, [Vm.Id], AppServices.Loc.Format(
+            "log.deleteOne", Vm.Callsign, Vm.DateText), Vm.DeleteAsync)) Close();
+    }
+
+    private void OnWindowKeyDown(object? sender, KeyEventArgs e)
+    {
+        if (e.Key == Key.Escape)
         {
-            var row = new StackPanel
-            {
-                Margin = new Thickness(0, 3, 0, 3),
-                Spacing = 2
-            };
-
-            var grid = new Grid
-            {
-                ColumnDefinitions = new ColumnDefinitions("105,125,115,80,125,115,Auto"),
-                ColumnSpacing = 8
-            };
-            row.Children.Add(grid);
-
-            var label = new TextBlock
-            {
-                FontWeight = FontWeight.SemiBold,
-                VerticalAlignment = VerticalAlignment.Center
-            };
-            label.Bind(TextBlock.TextProperty, new Binding("Name"));
-            grid.Children.Add(label);
-
-            var sentStatus = new ComboBox { HorizontalAlignment = HorizontalAlignment.Stretch };
-            Grid.SetColumn(sentStatus, 1);
-            sentStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("Statuses"));
-            sentStatus.Bind(ComboBox.SelectedItemProperty, new Binding("Sent"));
-            grid.Children.Add(sentStatus);
-
-            var sentDate = new TextBox { PlaceholderText = "AAAA-MM-GG" };
-            Grid.SetColumn(sentDate, 2);
-            sentDate.Classes.Add("mono");
-            sentDate.Bind(TextBox.TextProperty, new Binding("SentDate"));
-            grid.Children.Add(sentDate);
-
-            var via = new TextBox { PlaceholderText = "B / D / E" };
-            Grid.SetColumn(via, 3);
-            via.Bind(TextBox.TextProperty, new Binding("SentVia"));
-            grid.Children.Add(via);
-
-            var receivedStatus = new ComboBox { HorizontalAlignment = HorizontalAlignment.Stretch };
-            Grid.SetColumn(receivedStatus, 4);
-            receivedStatus.Bind(ItemsControl.ItemsSourceProperty, new Binding("Statuses"));
-            receivedStatus.Bind(ComboBox.SelectedItemProperty, new Binding("Received"));
-            grid.Children.Add(receivedStatus);
-
-            var receivedDate = new TextBox { PlaceholderText = "AAAA-MM-GG" };
-            Grid.SetColumn(receivedDate, 5);
-            receivedDate.Classes.Add("mono");
-            receivedDate.Bind(TextBox.TextProperty, new Binding("ReceivedDate"));
-            grid.Children.Add(receivedDate);
-
-            var send = new Button
-            {
-                MinWidth = 78,
-                HorizontalContentAlignment = HorizontalAlignment.Center
-            };
-            Grid.SetColumn(send, 6);
-            send.Bind(Visual.IsVisibleProperty, new Binding("CanSend"));
-            // The negated path disables the button while a send is running, so it can't be started
-            // twice.
-            send.Bind(InputElement.IsEnabledProperty, new Binding("!Sending"));
-            send.Classes.Add("send");
-            send.BindClass("sent", new Binding("AlreadySent"), null);
-            // The provided value may be a binding or a plain value. A binding is attached so the
-            // text follows its source, and any other value is set once.
-            object sendText = new TExtension("edit.send").ProvideValue(services);
-            if (sendText is BindingBase sendTextBinding)
-                send.Bind(ContentControl.ContentProperty, sendTextBinding);
-            else
-                send.Content = sendText;
-            send.Bind(ToolTip.TipProperty, new Binding("SendTip"));
-            // SendCommand is not on the row item but on the DataContext of the enclosing
-            // ItemsControl, so the binding climbs to that ancestor rather than using the row's own
-            // DataContext.
-            send.Bind(Button.CommandProperty, new Binding("DataContext.SendToServiceCommand")
-            {
-                RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(ItemsControl) }
-            });
-            // An empty binding passes the row item itself as the parameter, which tells the shared
-            // command which service row to send.
-            send.Bind(Button.CommandParameterProperty, new Binding());
-            grid.Children.Add(send);
-
-            // The left margin is 113 because the label column's 105 plus the column spacing of 8
-            // gives 113, so the message lines up under the sent-status box.
-            var message = new TextBlock
-            {
-                Margin = new Thickness(113, 0, 0, 0),
-                TextWrapping = TextWrapping.Wrap,
-                FontSize = 12
-            };
-            message.Bind(TextBlock.TextProperty, new Binding("Result"));
-            message.Bind(Visual.IsVisibleProperty, new Binding("HasResult"));
-            message.BindClass("ok", new Binding("ResultOk"), null);
-            message.BindClass("bad", new Binding("Failed"), null);
-            row.Children.Add(message);
-
-            return row;
+            // Marked handled so the Escape press goes no further.
+            e.Handled = true;
+            Close();
         }
     }
 }
