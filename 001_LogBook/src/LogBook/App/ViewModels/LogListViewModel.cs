@@ -129,7 +129,7 @@ public sealed partial class LogListViewModel : ObservableObject
             // Only confirmations with status Confirmed give a label. Labels are sorted and
             // space-separated. A contact with no confirmations gets an empty string when its row
             // is built.
-            var logged = confirmations.ToDictionary(
+            var confirmedLabels = confirmations.ToDictionary(
                 kv => kv.Key,
                 kv => string.Join(" ", kv.Value.Where(c => c.ReceivedStatus == QslStatus.Yes)
                                                 .Select(c => ShortName(c.Service)).Order()));
@@ -138,7 +138,7 @@ public sealed partial class LogListViewModel : ObservableObject
             var references = db.References.Where(r => ids.Contains(r.QsoId)).ToList()
                 .GroupBy(r => r.QsoId).ToDictionary(g => g.Key, g => g.ToList());
             // References marked IsMine are left out of the row's text.
-            var keys = references.ToDictionary(kv => kv.Key,
+            var referenceTexts = references.ToDictionary(kv => kv.Key,
                 kv => string.Join(" ", kv.Value.Where(r => !r.IsMine).Select(r => r.Program + " " + r.Reference)));
             foreach (var q in qsos)
             {
@@ -147,8 +147,8 @@ public sealed partial class LogListViewModel : ObservableObject
             }
             Rows.Clear();
             foreach (var q in qsos)
-                Rows.Add(new QsoRow(q, logged.GetValueOrDefault(q.Id, ""),
-                    keys.GetValueOrDefault(q.Id, ""),
+                Rows.Add(new QsoRow(q, confirmedLabels.GetValueOrDefault(q.Id, ""),
+                    referenceTexts.GetValueOrDefault(q.Id, ""),
                     confirmations.GetValueOrDefault(q.Id, []),
                     string.IsNullOrWhiteSpace(q.MyGridsquare) ? home : MapContext.HomeFor(q.MyGridsquare),
                     MapContext.TargetFor(q.Callsign, q.Gridsquare)));

@@ -290,7 +290,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
             return;
         }
         var map = new MapToolViewModel();
-        var callsign = _factory.FindDockable(Layout, d => d.Id == "CallsignInfo");
+        var callsignInfo = _factory.FindDockable(Layout, d => d.Id == "CallsignInfo");
         var cluster  = _factory.FindDockable(Layout, d => d.Id == "Cluster");
         // The Log tool's pane owner; if that is "BottomRow", the bottom row already exists and the
         // column branches are skipped.
@@ -341,7 +341,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
             {
                 Id = "BottomRow",
                 Proportion = pane.Proportion,
-                MinWidth = 220,
+                MinWidth = DockFactory.MinPanelWidth,
                 MinHeight = 160,
                 Orientation = Dock.Model.Core.Orientation.Horizontal,
                 VisibleDockables = _factory.CreateList<IDockable>(pane, new ProportionalDockSplitter(), tool),
@@ -351,7 +351,7 @@ public sealed partial class MainWindowViewModel : ObservableObject
             siblings[index] = row;
             _factory.InitLayout(Layout);
         }
-        else if (callsign?.Owner is IDock host)
+        else if (callsignInfo?.Owner is IDock host)
         {
             _factory.AddDockable(host, map);
         }

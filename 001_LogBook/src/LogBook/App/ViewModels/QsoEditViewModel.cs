@@ -197,7 +197,7 @@ public sealed partial class QsoEditViewModel : ObservableObject
         new(QslStatus.Ignore, L("qslEdit.ignore")),
     ];
 
-    private static string D(DateTime? d) => d?.ToString("yyyy-MM-dd", Inv) ?? "";
+    private static string FormatDate(DateTime? d) => d?.ToString("yyyy-MM-dd", Inv) ?? "";
 
     /// <summary>Carica i campi della QSO; <c>false</c> se non esiste più.</summary>
     public async Task<bool> LoadAsync()
@@ -259,10 +259,10 @@ public sealed partial class QsoEditViewModel : ObservableObject
                 Name = ServiceName(s),
                 Statuses = statusChoices,
                 Sent = statusChoices.First(x => x.Value == (c?.SentStatus ?? QslStatus.No)),
-                SentDate = D(c?.SentDateUtc),
+                SentDate = FormatDate(c?.SentDateUtc),
                 SentVia = c?.SentVia ?? "",
                 Received = statusChoices.First(x => x.Value == (c?.ReceivedStatus ?? QslStatus.No)),
-                ReceivedDate = D(c?.ReceivedDateUtc),
+                ReceivedDate = FormatDate(c?.ReceivedDateUtc),
             });
         }
 
@@ -307,7 +307,7 @@ public sealed partial class QsoEditViewModel : ObservableObject
             ? DateTime.SpecifyKind(d, DateTimeKind.Utc)
             : null;
 
-    private static string? E(string? s) => string.IsNullOrWhiteSpace(s) ? null : s.Trim();
+    private static string? NullIfEmpty(string? s) => string.IsNullOrWhiteSpace(s) ? null : s.Trim();
 
     private sealed record Parsed(DateTime Start, DateTime? End, long Hz, long? Rx);
 
@@ -376,30 +376,30 @@ public sealed partial class QsoEditViewModel : ObservableObject
                 : LogBook.Core.Domain.ModeCatalog.Normalize(Mode, null);
         q.Mode = newMode;
         q.Submode = newSub;
-        q.RstSent = E(RstSent);
-        q.RstRcvd = E(RstRcvd);
+        q.RstSent = NullIfEmpty(RstSent);
+        q.RstRcvd = NullIfEmpty(RstRcvd);
         // A decimal comma is accepted: "5,5" gives 5.5. Unparsable text stores null.
         q.TxPowerW = double.TryParse(Power.Replace(',', '.'), NumberStyles.Float, Inv, out var pw) ? pw : null;
-        q.Name = E(Name);
-        q.Qth = E(Qth);
-        q.Gridsquare = E(Locator);
-        q.Country = E(Country);
+        q.Name = NullIfEmpty(Name);
+        q.Qth = NullIfEmpty(Qth);
+        q.Gridsquare = NullIfEmpty(Locator);
+        q.Country = NullIfEmpty(Country);
         q.Dxcc = int.TryParse(Dxcc, out var d) ? d : null;
         q.CqZone = int.TryParse(CqZone, out var cq) ? cq : null;
         q.ItuZone = int.TryParse(ItuZone, out var it) ? it : null;
-        q.State = E(State);
-        q.QslVia = E(QslVia);
-        q.Email = E(Email);
-        q.Comment = E(Comment);
-        q.Notes = E(Notes);
+        q.State = NullIfEmpty(State);
+        q.QslVia = NullIfEmpty(QslVia);
+        q.Email = NullIfEmpty(Email);
+        q.Comment = NullIfEmpty(Comment);
+        q.Notes = NullIfEmpty(Notes);
         // Stazione, operatore e locator propri in maiuscolo.
         q.StationCallsign = StationCallsign.Trim().ToUpperInvariant();
-        q.Operator = E(Operator)?.ToUpperInvariant();
-        q.MyGridsquare = E(MyLocator)?.ToUpperInvariant();
+        q.Operator = NullIfEmpty(Operator)?.ToUpperInvariant();
+        q.MyGridsquare = NullIfEmpty(MyLocator)?.ToUpperInvariant();
         // Other extra keys are kept. Only CNTY is set or removed, and an empty dictionary stores
         // null JSON.
         var extras = Extras(q);
-        if (E(County) is { } cnty) extras["CNTY"] = cnty;
+        if (NullIfEmpty(County) is { } cnty) extras["CNTY"] = cnty;
         else extras.Remove("CNTY");
         q.ExtraFieldsJson = extras.Count > 0 ? JsonSerializer.Serialize(extras) : null;
 
@@ -465,7 +465,7 @@ public sealed partial class QsoEditViewModel : ObservableObject
                 }
                 existing.SentStatus = c.Sent.Value;
                 existing.SentDateUtc = ParseDate(c.SentDate);
-                existing.SentVia = E(c.SentVia);
+                existing.SentVia = NullIfEmpty(c.SentVia);
                 existing.ReceivedStatus = c.Received.Value;
                 existing.ReceivedDateUtc = ParseDate(c.ReceivedDate);
                 // JustSent is set only by a successful send in SendToServiceAsync.

@@ -423,11 +423,11 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
         // In split, VFO B goes to the main frequency and VFO A to the RX frequency; without split
         // the RX field is emptied.
         var split = s.Split is true && s.VfoBHz is > 0;
-        var rx = split ? s.VfoBHz!.Value : s.VfoAHz;
-        var shown = Frequency.FormatDisplay(rx);
+        var mainHz = split ? s.VfoBHz!.Value : s.VfoAHz;
+        var shown = Frequency.FormatDisplay(mainHz);
         // The comparison is in Hz, so text that gives the same frequency in another format is not
         // rewritten.
-        if (Frequency.ParseToHz(FrequencyText) != rx)
+        if (Frequency.ParseToHz(FrequencyText) != mainHz)
         {
             FrequencyText = shown;
         }
@@ -648,8 +648,8 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             return;
         }
         // ??= keeps values the QSO already has; blank callbook values become null.
-        q.State ??= Empty(i.State ?? "");
-        q.Email ??= Empty(i.Email ?? "");
+        q.State ??= NullIfEmpty(i.State ?? "");
+        q.Email ??= NullIfEmpty(i.Email ?? "");
         // A manager given as "NONE" counts as no manager.
         if (q.QslVia is null && i.QslVia is { } via && !via.Equals("NONE", System.StringComparison.OrdinalIgnoreCase))
         {
@@ -808,11 +808,11 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
                 ctx.History.Add(ContactContext.ToRow(q));
             }
 
-            var adif = Mode is null ? null : ModeCatalog.Find(Mode);
+            var modeEntry = Mode is null ? null : ModeCatalog.Find(Mode);
             // Skipped while editing, where the QSO being edited would count as its own duplicate.
             ctx.IsDuplicate =
-                Band is not null && adif is not null && !IsEditing &&
-                await repo.IsDuplicateAsync(call, Band, adif.Mode);
+                Band is not null && modeEntry is not null && !IsEditing &&
+                await repo.IsDuplicateAsync(call, Band, modeEntry.Mode);
 
             var status = new List<string>();
             if (ctx.IsDuplicate)
@@ -829,8 +829,8 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             if (match is not null)
             {
                 var name = match.Entity.Name;
-                var firstWithCountry = await db.Qsos.AnyAsync(q => q.Country == name);
-                if (!firstWithCountry)
+                var countryWorked = await db.Qsos.AnyAsync(q => q.Country == name);
+                if (!countryWorked)
                 {
                     status.Add(AppServices.Loc["info.newCountry"]);
                 }
@@ -839,15 +839,15 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
                 {
                     status.Add(AppServices.Loc["info.newBand"]);
                 }
-                else if (adif is not null &&
-                    !await db.Qsos.AnyAsync(q => q.Country == name && q.Mode == adif.Mode))
+                else if (modeEntry is not null &&
+                    !await db.Qsos.AnyAsync(q => q.Country == name && q.Mode == modeEntry.Mode))
                 {
                     status.Add(AppServices.Loc["info.newMode"]);
                 }
             }
             ctx.Status = string.Join(" · ", status);
 
-            await ShowStatsAsync(db, call, match, adif);
+            await ShowStatsAsync(db, call, match, modeEntry);
         }
         catch (Exception)
         {
@@ -858,7 +858,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
     /// <summary>
     /// Worked statistics for the entity and the grid square, leaving out the QSO being edited.
     /// </summary>
-    private async Task ShowStatsAsync(LogBookDbContext db, string call, CtyMatch? match, ModeCatalog.ModeEntry? adif)
+    private async Task ShowStatsAsync(LogBookDbContext db, string call, CtyMatch? match, ModeCatalog.ModeEntry? modeEntry)
     {
         var ctx = ContactContext.Current;
         var skip = _editingId ?? Guid.Empty;
@@ -901,8 +901,8 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
         {
             return;
         }
-        var stats = WorkedStats.Compute(call, Band, adif?.Mode, worked, same);
-        ctx.ShowStats(stats, Band, adif is null ? null : WorkedStats.ModeClass(adif.Mode));
+        var stats = WorkedStats.Compute(call, Band, modeEntry?.Mode, worked, same);
+        ctx.ShowStats(stats, Band, modeEntry is null ? null : WorkedStats.ModeClass(modeEntry.Mode));
     }
 
     /// <summary>Attaches to each row the services that confirmed it.</summary>
@@ -979,13 +979,13 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             qso.Band = Band;
             qso.Mode = mode;
             qso.Submode = submode;
-            qso.RstSent = Empty(RstSent);
-            qso.RstRcvd = Empty(RstRcvd);
-            qso.Name = Empty(Name);
-            qso.Qth = Empty(Qth);
-            qso.Gridsquare = Empty(Locator);
-            qso.Comment = Empty(Comment);
-            qso.Notes = Empty(Notes);
+            qso.RstSent = NullIfEmpty(RstSent);
+            qso.RstRcvd = NullIfEmpty(RstRcvd);
+            qso.Name = NullIfEmpty(Name);
+            qso.Qth = NullIfEmpty(Qth);
+            qso.Gridsquare = NullIfEmpty(Locator);
+            qso.Comment = NullIfEmpty(Comment);
+            qso.Notes = NullIfEmpty(Notes);
             // A comma counts as the decimal point, so "100,5" is 100.5. Text that does not parse
             // falls back to the station's power.
             qso.TxPowerW = double.TryParse(Power.Replace(',', '.'),
@@ -1000,7 +1000,7 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
             }
             // Form values take precedence; blank or non-numeric ones fall back to the country
             // file.
-            qso.Country = Empty(Country) ?? match?.Entity.Name;
+            qso.Country = NullIfEmpty(Country) ?? match?.Entity.Name;
             qso.CqZone = int.TryParse(CqZone, out var cq) ? cq : match?.CqZone;
             qso.ItuZone = int.TryParse(ItuZone, out var itu) ? itu : match?.ItuZone;
             // What the callbook returns in addition to the form fields: not for show, for the log and the upload channels.
@@ -1242,13 +1242,13 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
         }
         // Reports equal to the mode's default are not passed on, so only reports the operator set
         // reach the external program.
-        var hasDefault = ModeCatalog.Find(Mode ?? "")?.DefaultRst;
+        var defaultRst = ModeCatalog.Find(Mode ?? "")?.DefaultRst;
         return new FormExtras(
-            Name: Empty(Name), Qth: Empty(Qth),
+            Name: NullIfEmpty(Name), Qth: NullIfEmpty(Qth),
             Locator: MaidenheadLocator.IsValid(Locator) ? Locator : null,
-            RstSent: RstSent != hasDefault ? Empty(RstSent) : null,
-            RstRcvd: RstRcvd != hasDefault ? Empty(RstRcvd) : null,
-            Comment: Empty(Comment), Notes: Empty(Notes),
+            RstSent: RstSent != defaultRst ? NullIfEmpty(RstSent) : null,
+            RstRcvd: RstRcvd != defaultRst ? NullIfEmpty(RstRcvd) : null,
+            Comment: NullIfEmpty(Comment), Notes: NullIfEmpty(Notes),
             PowerW: double.TryParse(Power.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var p) ? p : null);
     }
 
@@ -1349,6 +1349,6 @@ public sealed partial class QsoEntryFormViewModel : ObservableObject
     }
 
     /// <summary>Null for blank text, the trimmed text otherwise.</summary>
-    private static string? Empty(string? s) =>
+    private static string? NullIfEmpty(string? s) =>
         string.IsNullOrWhiteSpace(s) ? null : s.Trim();
 }
