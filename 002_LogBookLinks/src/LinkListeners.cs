@@ -118,7 +118,7 @@ public sealed partial class LinkListeners : IAsyncDisposable
                 System.Globalization.NumberStyles.Float,
                 System.Globalization.CultureInfo.InvariantCulture, out var mhz) &&
             LogBook.Core.Domain.BandPlan.FromFrequency((long)(mhz * 1_000_000)) is { } band)
-            ((Dictionary<string, string>)r)["BAND"] = band;
+            r["BAND"] = band;
 
         // Dedup: the same contact can arrive more than once, also from another
         // path. Same call/date/time/band within 10 min = once.

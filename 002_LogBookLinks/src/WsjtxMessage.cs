@@ -100,7 +100,7 @@ public static class WsjtxMessage
     {
         using var ms = new MemoryStream();
         void P(Action<BinaryWriter> f) => f(new BinaryWriter(ms));
-        P(w => WriteUInt32(w, Magic)); P(w => WriteUInt32(w, 2u)); P(w => WriteUInt32(w, 1u));
+        P(w => WriteUInt32(w, Magic)); P(w => WriteUInt32(w, 2u)); P(w => WriteUInt32(w, Status));
         P(w => WriteUtf8(w, id));
         // Big-endian, like every other field.
         var dial = new byte[8];

@@ -97,8 +97,8 @@ public sealed class ConfirmationMatcher
                 return new Miss(MissKind.CallNotInLog, null, null);
             // For a call variant, band, mode and time are not checked. The nearest base-call entry
             // by time is reported, whatever its distance.
-            var near0 = baseCand.OrderBy(q => (q.StartUtc - when.Value).Duration()).First();
-            return new Miss(MissKind.CallVariant, near0, (near0.StartUtc - when.Value).TotalMinutes);
+            var nearestVariant = baseCand.OrderBy(q => (q.StartUtc - when.Value).Duration()).First();
+            return new Miss(MissKind.CallVariant, nearestVariant, (nearestVariant.StartUtc - when.Value).TotalMinutes);
         }
         string? band = r.Get("BAND")?.ToLowerInvariant();
         string group = ModeGroup(r.Get("MODE"), r.Get("SUBMODE"));
@@ -112,16 +112,16 @@ public sealed class ConfirmationMatcher
         bool bandOk(LogQso q) => band is null || q.Band.Equals(band, StringComparison.OrdinalIgnoreCase);
         bool modeOk(LogQso q) => bandOk(q) && ModeGroup(q.Mode, q.Submode) == group;
         var inBand = cand24.Where(modeOk);
-        var near2 = inBand.OrderBy(q => Math.Abs(delta(q))).FirstOrDefault();
-        if (near2 is not null)
+        var nearestSameBandMode = inBand.OrderBy(q => Math.Abs(delta(q))).FirstOrDefault();
+        if (nearestSameBandMode is not null)
         {
-            double d = delta(near2);
+            double d = delta(nearestSameBandMode);
             double hours = Math.Round(d / 60.0);
             // A whole-hour shift counts only when it is non-zero and within 5 minutes. For
             // example, -62 rounds to -1 h, which is 2 off, so HourOff. 20 rounds to 0 h, so Time.
             // 90 rounds to even, 2 h, which is 30 off, so Time.
             var kind = hours != 0 && Math.Abs(d - hours * 60.0) <= 5 ? MissKind.HourOff : MissKind.Time;
-            return new Miss(kind, near2, d);
+            return new Miss(kind, nearestSameBandMode, d);
         }
         // modo giusto ma su un'altra banda: la banda è il problema
         var kindRest = cand24.Any(q => ModeGroup(q.Mode, q.Submode) == group) ? MissKind.Band
@@ -134,9 +134,9 @@ public sealed class ConfirmationMatcher
 
     /// <summary>
     /// Scarto di circa ±1 h (entro 5′) rispetto a un solo QSO del log con la stessa banda e lo stesso gruppo
-    /// di modo: restituisce (idQsoLink, segno × 60), così da poter correggere l'ora del proprio QSO.
+    /// di modo: restituisce (QsoId, segno × 60), così da poter correggere l'ora del proprio QSO.
     /// </summary>
-    public (Guid IdQsoLink, int Seconds)? FindHourShift(AdifRecord r)
+    public (Guid QsoId, int Minutes)? FindHourShift(AdifRecord r)
     {
         var call = r.Get("CALL")?.ToUpperInvariant();
         var when = QsoAdifMapper.ParseDateTimeOrNull(r.Get("QSO_DATE"), r.Get("TIME_ON"));

@@ -31,7 +31,7 @@ public static class BackupService
     /// <paramref name="targetPath"/>. For SQLite the database itself has the say — <c>VACUUM
     /// INTO</c> reads the whole file under one read transaction, so a concurrent reader (the
     /// logstation capture server) is never in it. Copying through EF instead is what a backup
-    /// restore exposed (#1380): half a summary's rows, and a child row referencing a parent missing
+    /// restore exposed: half a summary's rows, and a child row referencing a parent missing
     /// from the same snapshot. <paramref name="from"/> must have no uncommitted changes.
     /// Returns the number of QSOs in the snapshot.</summary>
     public static async Task<int> SnapshotAsync(LogBookDbContext from, string targetPath,
@@ -48,7 +48,7 @@ public static class BackupService
             return await from.Qsos.CountAsync(ct);
         }
 
-        // A server source has no file to hand sqlite3 — it crawls the tables one at a time (ADR-089)
+        // A server source has no file to hand sqlite3 — it crawls the tables one at a time
         var partial = targetPath + ".part";
         if (File.Exists(partial))
             File.Delete(partial);

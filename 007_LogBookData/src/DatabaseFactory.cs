@@ -21,10 +21,9 @@ public static class DatabaseFactory
         // One live connection, so leaking a context strands a handle instead of pooling
         // silently.
         builder.Pooling = false;
-        var options = new DbContextOptionsBuilder<LogBookDbContext>()
+        return new DbContextOptionsBuilder<LogBookDbContext>()
             .UseSqlite(builder.ToString())
             .Options;
-        return options;
     }
 
     /// <summary>An ad-hoc context over a SQLite file.</summary>

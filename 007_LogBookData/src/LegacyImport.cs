@@ -227,10 +227,10 @@ public static class LegacyImport
                 case "FREQ":
                 case "FREQ_RX":
                     // HRD stores Hz, ADIF needs MHz
-                    var khz = Convert.ToDecimal(v, Inv);
+                    var hz = Convert.ToDecimal(v, Inv);
                     // The column is divided by 1,000,000 to give MHz, so 14074000 becomes
                     // "14.074000"; zero or negative values leave the field unset.
-                    if (khz > 0) r[f] = (khz / 1_000_000m).ToString("0.000000", Inv);
+                    if (hz > 0) r[f] = (hz / 1_000_000m).ToString("0.000000", Inv);
                     break;
                 case "TIME_ON" or "TIME_OFF":
                     // Only TimeSpan values are written, so 13:05:09 becomes "130509"; other types

@@ -157,11 +157,11 @@ internal static partial class HamlibNative
             // The int id at offset 0 is padded to pointer alignment, so the two string pointers
             // that follow sit at IntPtr.Size and 2 * IntPtr.Size (8 and 16 on 64-bit).
             int id = Marshal.ReadInt32(caps);
-            string mfg = Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(caps, IntPtr.Size)) ?? "";
-            string model = Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(caps, 2 * IntPtr.Size)) ?? "";
+            string model = Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(caps, IntPtr.Size)) ?? "";
+            string mfg = Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(caps, 2 * IntPtr.Size)) ?? "";
             // Models are collected only while _collect is set; it must be assigned before
             // rig_list_foreach runs.
-            _collect?.Add(new HamlibModel(id, model, mfg));
+            _collect?.Add(new HamlibModel(id, mfg, model));
         }
         catch (Exception) { }
         return 1; // 1 = continua l'enumerazione

@@ -13,7 +13,7 @@ public sealed class HamlibRadio : IRadio
     static readonly HashSet<int> VfoBReadable = [3073, 3078, 3081, 3085];
 
     // valori di libhamlib: VFO, livelli, funzioni, operazioni sul VFO e modi
-    const uint Main = 536870912, VfoB = 2;
+    const uint VfoCurr = 536870912, VfoB = 2;
     const ulong LevelRfPower = 4096, LevelStrength = 1073741824, LevelPowerMeter = 4294967296;
     const ulong FuncNoiseBlanker = 2, FuncNoiseReduction = 512, FuncTuner = 1073741824;
     const int VfoOpTune = 2048;
@@ -100,17 +100,17 @@ public sealed class HamlibRadio : IRadio
     public RadioExtras Extras { get; private set; }
 
     public Task<double?> ReadRfPowerAsync(CancellationToken ct) => Run<double?>(() =>
-        HamlibNative.rig_get_level(Rig(), Main, LevelRfPower, out var v) != 0 ? null : v.F, ct);
+        HamlibNative.rig_get_level(Rig(), VfoCurr, LevelRfPower, out var v) != 0 ? null : v.F, ct);
 
     /// <summary>
     /// Out-of-range values are clamped, so 1.5 becomes 1.0 and -0.2 becomes 0.
     /// </summary>
     public Task SetRfPowerAsync(double fraction, CancellationToken ct) => Run(() =>
-        Check(HamlibNative.rig_set_level(Rig(), Main, LevelRfPower,
+        Check(HamlibNative.rig_set_level(Rig(), VfoCurr, LevelRfPower,
             new HamlibNative.LevelValue { F = (float)Math.Clamp(fraction, 0, 1) }), "potenza"), ct);
 
     public Task<double?> ReadPowerMeterAsync(CancellationToken ct) => Run<double?>(() =>
-        HamlibNative.rig_get_level(Rig(), Main, LevelPowerMeter, out var v) != 0 ? null : v.F, ct);
+        HamlibNative.rig_get_level(Rig(), VfoCurr, LevelPowerMeter, out var v) != 0 ? null : v.F, ct);
 
     /// <summary>
     /// Any value other than the two noise functions maps to the tuner.
@@ -123,13 +123,13 @@ public sealed class HamlibRadio : IRadio
     };
 
     public Task<bool?> ReadFunctionAsync(RadioFunction function, CancellationToken ct) => Run<bool?>(() =>
-        HamlibNative.rig_get_func(Rig(), Main, Func(function), out var on) != 0 ? null : on != 0, ct);
+        HamlibNative.rig_get_func(Rig(), VfoCurr, Func(function), out var on) != 0 ? null : on != 0, ct);
 
     public Task SetFunctionAsync(RadioFunction function, bool on, CancellationToken ct) => Run(() =>
-        Check(HamlibNative.rig_set_func(Rig(), Main, Func(function), on ? 1 : 0), function.ToString()), ct);
+        Check(HamlibNative.rig_set_func(Rig(), VfoCurr, Func(function), on ? 1 : 0), function.ToString()), ct);
 
     public Task TuneAsync(CancellationToken ct) => Run(() =>
-        Check(HamlibNative.rig_vfo_op(Rig(), Main, VfoOpTune), "accordatura"), ct);
+        Check(HamlibNative.rig_vfo_op(Rig(), VfoCurr, VfoOpTune), "accordatura"), ct);
 
     /// <summary>Token di configurazione del modello (<c>civaddr</c>, <c>serial_speed</c>…): se il driver non ha quel token, resta il default.</summary>
     static void Conf(nint rig, string name, string value)
@@ -143,17 +143,17 @@ public sealed class HamlibRadio : IRadio
         var rig = Rig();
         // Frequency is the only required read. A failure throws, while the other reads degrade to
         // null or Unknown.
-        Check(HamlibNative.rig_get_freq(rig, Main, out var hz), "frequenza");
+        Check(HamlibNative.rig_get_freq(rig, VfoCurr, out var hz), "frequenza");
         var mode = RadioMode.Unknown;
         var data = false;
-        if (HamlibNative.rig_get_mode(rig, Main, out var m, out _) == 0) (mode, data) = FromHamlib(m);
+        if (HamlibNative.rig_get_mode(rig, VfoCurr, out var m, out _) == 0) (mode, data) = FromHamlib(m);
         // split e VFO B sono letture indipendenti e qualunque delle due può non esistere sul modello
         bool? split = null; long? vfoB = null;
-        if (HamlibNative.rig_get_split_vfo(rig, Main, out var spl, out _) == 0)
+        if (HamlibNative.rig_get_split_vfo(rig, VfoCurr, out var spl, out _) == 0)
         {
             split = spl != 0;
             // The TX frequency is read only while split is on.
-            if (split.Value && HamlibNative.rig_get_split_freq(rig, Main, out var txHz) == 0)
+            if (split.Value && HamlibNative.rig_get_split_freq(rig, VfoCurr, out var txHz) == 0)
                 vfoB = (long)Math.Round(txHz);
         }
         // VFO B is read directly only when split gave nothing. A failure or 0 Hz disables it for
@@ -167,7 +167,7 @@ public sealed class HamlibRadio : IRadio
         bool? tx = null;
         if (_readPtt)
         {
-            if (HamlibNative.rig_get_ptt(rig, Main, out var p) == 0) tx = p != 0;
+            if (HamlibNative.rig_get_ptt(rig, VfoCurr, out var p) == 0) tx = p != 0;
             else _readPtt = false;     // niente PTT sul modello: smetto di interrogarlo
         }
         // Rounded to whole hertz, so 14074000.4 becomes 14074000.
@@ -175,7 +175,7 @@ public sealed class HamlibRadio : IRadio
     }, ct);
 
     public Task SetFrequencyAsync(long hz, CancellationToken ct) => Run(
-        () => Check(HamlibNative.rig_set_freq(Rig(), Main, hz), "frequenza"), ct);
+        () => Check(HamlibNative.rig_set_freq(Rig(), VfoCurr, hz), "frequenza"), ct);
 
     (ulong Mode, int Filter)? _filter;                 // ultimo filtro scelto e il modo in cui vale
     bool _readStrength = true;
@@ -185,20 +185,20 @@ public sealed class HamlibRadio : IRadio
         // The filter is never read from the radio. The last one set is reported only while the
         // mode is still the one it was set in.
         if (_filter is not { } f || (Extras & RadioExtras.Filter) == 0) return null;
-        return HamlibNative.rig_get_mode(Rig(), Main, out var m, out _) == 0 && m == f.Mode ? f.Filter : null;
+        return HamlibNative.rig_get_mode(Rig(), VfoCurr, out var m, out _) == 0 && m == f.Mode ? f.Filter : null;
     }, ct);
 
     public Task SetFilterAsync(int filter, CancellationToken ct) => Run(() =>
     {
         if (filter is < 1 or > 3) throw new RadioException("Filtro non valido");
         var rig = Rig();
-        Check(HamlibNative.rig_get_mode(rig, Main, out var mode, out _), "modo");
+        Check(HamlibNative.rig_get_mode(rig, VfoCurr, out var mode, out _), "modo");
         // Any other mode is refused before anything is sent.
         if (mode is not (ModeUsbData or ModeLsbData or ModeFmData))
             throw new RadioException("Con Hamlib i filtri FIL1-FIL3 si cambiano solo nei modi dati (USB-D...): " +
                                      "per gli altri modi usa il collegamento Icom CI-V integrato");
         // The filter number 1 to 3 goes in the passband argument of rig_set_mode.
-        Check(HamlibNative.rig_set_mode(rig, Main, mode, new CLong(filter)), "filtro");
+        Check(HamlibNative.rig_set_mode(rig, VfoCurr, mode, new CLong(filter)), "filtro");
         _filter = (mode, filter);
     }, ct);
 
@@ -206,7 +206,7 @@ public sealed class HamlibRadio : IRadio
     {
         var m = ToHamlib(mode, data) ?? throw new RadioException("Modo non gestito dalla radio");
         // Passes -1 rather than a filter number.
-        Check(HamlibNative.rig_set_mode(Rig(), Main, m, new CLong(-1)), "modo");
+        Check(HamlibNative.rig_set_mode(Rig(), VfoCurr, m, new CLong(-1)), "modo");
     }, ct);
 
     /// <summary>Modalità libhamlib → modo dell'app + casella dati.</summary>
@@ -242,17 +242,17 @@ public sealed class HamlibRadio : IRadio
     };
 
     public Task SetPttAsync(bool transmit, CancellationToken ct) => Run(
-        () => Check(HamlibNative.rig_set_ptt(Rig(), Main, transmit ? 1 : 0), "trasmissione"), ct);
+        () => Check(HamlibNative.rig_set_ptt(Rig(), VfoCurr, transmit ? 1 : 0), "trasmissione"), ct);
     public Task SetSplitAsync(bool on, CancellationToken ct) => Run(
-        () => Check(HamlibNative.rig_set_split_vfo(Rig(), Main, on ? 1 : 0, VfoB), "split"), ct);
+        () => Check(HamlibNative.rig_set_split_vfo(Rig(), VfoCurr, on ? 1 : 0, VfoB), "split"), ct);
     public Task SetTxFrequencyAsync(long hz, CancellationToken ct) => Run(
-        () => Check(HamlibNative.rig_set_split_freq(Rig(), Main, hz), "frequenza VFO B"), ct);
+        () => Check(HamlibNative.rig_set_split_freq(Rig(), VfoCurr, hz), "frequenza VFO B"), ct);
 
     public Task<int?> ReadSMeterAsync(CancellationToken ct) => Run<int?>(() =>
     {
         if (!_readStrength) return null;
         // Once a read fails, null is returned from then on without asking the radio again.
-        if (HamlibNative.rig_get_level(Rig(), Main, LevelStrength, out var v) == 0) return v.I;
+        if (HamlibNative.rig_get_level(Rig(), VfoCurr, LevelStrength, out var v) == 0) return v.I;
         _readStrength = false;             // nessun livello S sul modello: smetto, come sul PTT
         return null;
     }, ct);

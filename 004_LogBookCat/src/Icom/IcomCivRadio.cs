@@ -307,7 +307,7 @@ public sealed class IcomCivRadio : IRadio, IAsyncDisposable {
             for (int attempt = 0; attempt < 2; attempt++) {
                 // With expectOk the wait is keyed on 0xFB, so only the radio's ACK completes it. A
                 // query waits for a reply that repeats its own command byte.
-                var pending = new Pending(expectOk ? (byte)0xFB : cmd, sub);
+                var pending = new Pending(expectOk ? Civ.Ok : cmd, sub);
                 lock (_sync) _pending = pending;
                 ISerialLink link;
                 try {
@@ -392,7 +392,7 @@ public sealed class IcomCivRadio : IRadio, IAsyncDisposable {
         // dropped here.
         if (msg.From != _radio) return;     // eco del proprio frame o traffico di un'altra radio
         // Annunci della radio: frequenza (00) e modo (01) cambiati dal frontale.
-        if (msg.To == 0x00) {
+        if (msg.To == Civ.Broadcast) {
             bool changed = false;
             lock (_sync) {
                 if (msg.Command == 0x00
@@ -419,14 +419,14 @@ public sealed class IcomCivRadio : IRadio, IAsyncDisposable {
         lock (_sync) pending = _pending;
         if (pending == null) return;        // nessuna attesa in corso
         // A NAK completes whatever wait is pending, whatever its command, with null.
-        if (msg.Command == 0xFA) {               // NAK: il comando non si fa, liberiamo l'attesa
+        if (msg.Command == Civ.Ng) {               // NAK: il comando non si fa, liberiamo l'attesa
             pending.Reply.TrySetResult(null);
             return;
         }
-        if (msg.Command == 0xFB) {               // OK: è la risposta del comando
+        if (msg.Command == Civ.Ok) {               // OK: è la risposta del comando
             // An ACK that arrives while a query is waiting is ignored, so the query keeps waiting
             // for its data.
-            if (pending.Command == 0xFB) pending.Reply.TrySetResult(Array.Empty<byte>());
+            if (pending.Command == Civ.Ok) pending.Reply.TrySetResult(Array.Empty<byte>());
             return;
         }
         if (msg.Command != pending.Command) return; // risposta a un altro comando

@@ -5,12 +5,12 @@ namespace LogBook.Cat.OmniRig;
 /// <summary>Radio controlata via OmniRig (Windows). Tono: la radio deve essere nota a OmniRig; nessuna CI‑V qui.</summary>
 public sealed class OmniRigRadio : IRadio, IAsyncDisposable
 {
-    private readonly int _rn; // 1 o 2: Rig1/Rig2 di OmniRig
+    private readonly int _rigNumber; // 1 o 2: Rig1/Rig2 di OmniRig
     private object? _omni, _rig;
     private string? _type;
 
-    public OmniRigRadio(int rigNumber) { _rn = rigNumber; _type = "OmniRig"; }
-    public string Description => $"{_type} · OmniRig {_rn}";
+    public OmniRigRadio(int rigNumber) { _rigNumber = rigNumber; _type = "OmniRig"; }
+    public string Description => $"{_type} · OmniRig {_rigNumber}";
     public event Action? ChangedByRadio { add { } remove { } }
 
     /// <summary>True se OmniRig è installato (ProgID registrato).</summary>
@@ -25,7 +25,7 @@ public sealed class OmniRigRadio : IRadio, IAsyncDisposable
             _omni = Activator.CreateInstance(t)!;
             dynamic omni = _omni;
             // Any rig number other than 2 selects Rig1.
-            _rig = _rn == 2 ? omni.Rig2 : omni.Rig1;
+            _rig = _rigNumber == 2 ? omni.Rig2 : omni.Rig1;
             dynamic rig = _rig!;
             // This replaces the "OmniRig" placeholder, so Description shows the rig type only
             // after opening.
@@ -45,7 +45,7 @@ public sealed class OmniRigRadio : IRadio, IAsyncDisposable
             int status = (int)rig.Status;
             // Any state other than online is reported with OmniRig's own status text instead of
             // returning stale values.
-            if (status != 4)                       // PM_ONLINE
+            if (status != StOnline)
                 throw new RadioException("OmniRig: " + (string)rig.StatusStr);
 
             // OmniRig reports frequencies as int Hz, so each value is unboxed as int before

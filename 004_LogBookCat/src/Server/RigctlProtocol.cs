@@ -8,7 +8,7 @@ namespace LogBook.Cat.Server;
 // ------------------------------------------------------------------
 public sealed class RigctlProtocol
 {
-    private ICatTarget cz;
+    private ICatTarget _target;
     // ------------------------------------------------------------------
     // Ultimi valori richiesti «in volo»: l'app ha la priorità sul CAT e
     // riaggiorna quel che mostra a scatti, quindi per un istante la
@@ -118,7 +118,7 @@ public sealed class RigctlProtocol
     // ------------------------------------------------------------------
     public RigctlProtocol(ICatTarget radio)
     {
-        cz = radio;
+        _target = radio;
         _sync = new object();
         _funcs = new Dictionary<RadioFunction, (bool, DateTime)>();
         // Reported by get_info and, in the dumps, as the model name and rigctld_version.
@@ -263,7 +263,7 @@ public sealed class RigctlProtocol
             case "F":
                 if (!TryHz(args, 0, out var hz)) return Result.Err(EInval);
                 if (session.VfoB) { await SetTxFreqAsync(hz, ct); return Result.Done; }
-                await cz.SetFrequencyAsync(hz, ct);
+                await _target.SetFrequencyAsync(hz, ct);
                 // The overlay is recorded only after the radio call returns; if the call throws,
                 // nothing is kept.
                 lock (_sync) _freq = (hz, DateTime.UtcNow);
@@ -282,12 +282,12 @@ public sealed class RigctlProtocol
                 // An unknown mode name is EInval and the radio is not touched.
                 if (args.Length == 0 || ParseMode(args[0]) is not { } mode)
                     return Result.Err(EInval);
-                var st = cz.State;
+                var st = _target.State;
                 // Un modo uguale a quello in corso non va mandato:
                 // leggere prima lo stato risparmia il giro radio.
                 if (st is not null && CurrentMode(st) == mode)
                     return Result.Done;
-                await cz.SetModeAsync(mode.Mode, mode.Data, ct);
+                await _target.SetModeAsync(mode.Mode, mode.Data, ct);
                 lock (_sync) _mode = (mode.Mode, mode.Data, DateTime.UtcNow);
                 Command?.Invoke($"modo {args[0]}");
                 return Result.Done;
@@ -317,7 +317,7 @@ public sealed class RigctlProtocol
                 if (args.Length == 0 || !int.TryParse(args[0], out var p) || p < 0 || p > 3)
                     return Result.Err(EInval);
                 bool on = p != 0;
-                await cz.SetPttAsync(on, ct);
+                await _target.SetPttAsync(on, ct);
                 lock (_sync) _ptt = (on, DateTime.UtcNow);
                 Command?.Invoke(on ? "trasmissione" : "ricezione");
                 return Result.Done;
@@ -331,12 +331,12 @@ public sealed class RigctlProtocol
             {
                 if (args.Length == 0 || !int.TryParse(args[0], out var v)) return Result.Err(EInval);
                 bool on = v != 0;
-                var cur = cz.State;
+                var cur = _target.State;
                 // Setting the state the radio already reports is skipped. Any nonzero value means
                 // on.
                 if (cur is not null && Split(cur) == on)
                     return Result.Done;
-                await cz.SetSplitAsync(on, ct);
+                await _target.SetSplitAsync(on, ct);
                 lock (_sync) _split = (on, DateTime.UtcNow);
                 Command?.Invoke(on ? "split acceso" : "split spento");
                 return Result.Done;
@@ -389,18 +389,18 @@ public sealed class RigctlProtocol
                 {
                     // When a when clause fails, the case falls through to default, so levels the
                     // radio lacks give ENAvail.
-                    case "RFPOWER" when cz.Extras.HasFlag(RadioExtras.RfPower):
+                    case "RFPOWER" when _target.Extras.HasFlag(RadioExtras.RfPower):
                         {
                             double? cv;
                             lock (_sync)
                                 cv = _power is { } hp && DateTime.UtcNow - hp.At < Hold ? hp.V : (double?)null;
                             // Only a value just set is served from the overlay. A value read from
                             // the radio is not kept.
-                            cv ??= await cz.ReadRfPowerAsync(ct);
+                            cv ??= await _target.ReadRfPowerAsync(ct);
                             return cv is not null ? Result.Of(("", Level(cv.Value))) : Result.Err(ENAvail);
                         }
-                    case "RFPOWER_METER" when cz.Extras.HasFlag(RadioExtras.PowerMeter):
-                        double? mv = await cz.ReadPowerMeterAsync(ct);
+                    case "RFPOWER_METER" when _target.Extras.HasFlag(RadioExtras.PowerMeter):
+                        double? mv = await _target.ReadPowerMeterAsync(ct);
                         return mv is not null ? Result.Of(("", Level(mv.Value))) : Result.Err(ENAvail);
                     // RAWSTR maps -54 dB to 0, S9 (0 dB) to 120 and +60 dB to 241. For example,
                     // -20 dB gives 76 and +20 dB gives 160.
@@ -411,7 +411,7 @@ public sealed class RigctlProtocol
                         lock (_sync) db = _smeter is { } ds && DateTime.UtcNow - ds.At < SMeterCache ? ds.Db : (int?)null;
                         if (db is null)
                         {
-                            db = await cz.ReadSMeterAsync(ct);
+                            db = await _target.ReadSMeterAsync(ct);
                             if (db is not null)
                                 lock (_sync) _smeter = (db.Value, DateTime.UtcNow);
                         }
@@ -442,7 +442,7 @@ public sealed class RigctlProtocol
                 Need();
                 bool? fnv;
                 lock (_sync) fnv = _funcs.TryGetValue(fn.Value, out var fe) && DateTime.UtcNow - fe.At < Hold ? fe.On : (bool?)null;
-                fnv ??= await cz.ReadFunctionAsync(fn.Value, ct);
+                fnv ??= await _target.ReadFunctionAsync(fn.Value, ct);
                 return fnv is not null ? Result.Of(("", fnv.Value ? "1" : "0")) : Result.Err(ENAvail);
             case "U":
             {
@@ -450,7 +450,7 @@ public sealed class RigctlProtocol
                 // value is ENAvail.
                 if (args.Length < 2 || Function(args[0]) is not { } fu
                     || !int.TryParse(args[1], out var fv)) return Result.Err(args.Length < 2 ? EInval : ENAvail);
-                await cz.SetFunctionAsync(fu, fv != 0, ct);
+                await _target.SetFunctionAsync(fu, fv != 0, ct);
                 lock (_sync) _funcs[fu] = (fv != 0, DateTime.UtcNow);
                 Command?.Invoke($"{args[0].ToUpperInvariant()} {(fv != 0 ? "acceso" : "spento")}");
                 return Result.Done;
@@ -459,11 +459,11 @@ public sealed class RigctlProtocol
             {
                 if (args.Length < 2) return Result.Err(EInval);
                 if (!args[0].Equals("RFPOWER", StringComparison.OrdinalIgnoreCase)
-                    || !cz.Extras.HasFlag(RadioExtras.RfPower)) return Result.Err(ENAvail);
+                    || !_target.Extras.HasFlag(RadioExtras.RfPower)) return Result.Err(ENAvail);
                 // Power is a fraction from 0 to 1; 0.5 is logged as "potenza 50 %".
                 if (!double.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lv) || lv < 0 || lv > 1)
                     return Result.Err(EInval);
-                await cz.SetRfPowerAsync(lv, ct);
+                await _target.SetRfPowerAsync(lv, ct);
                 lock (_sync) _power = (lv, DateTime.UtcNow);
                 Command?.Invoke($"potenza {lv * 100:0} %");
                 return Result.Done;
@@ -472,8 +472,8 @@ public sealed class RigctlProtocol
             {
                 if (args.Length == 0) return Result.Err(EInval);
                 if (!args[0].Equals("TUNE", StringComparison.OrdinalIgnoreCase)
-                    || !cz.Extras.HasFlag(RadioExtras.Tune)) return Result.Err(ENAvail);
-                await cz.TuneAsync(ct);
+                    || !_target.Extras.HasFlag(RadioExtras.Tune)) return Result.Err(ENAvail);
+                await _target.TuneAsync(ct);
                 Command?.Invoke("accordatura");
                 return Result.Done;
             }
@@ -482,17 +482,17 @@ public sealed class RigctlProtocol
                 return Result.Err(ENAvail);
             case "get_filter":
             {
-                if (!cz.Extras.HasFlag(RadioExtras.Filter)) return Result.Err(ENAvail);
+                if (!_target.Extras.HasFlag(RadioExtras.Filter)) return Result.Err(ENAvail);
                 Need();
-                int? f = await cz.ReadFilterAsync(ct);
+                int? f = await _target.ReadFilterAsync(ct);
                 return f is not null ? Result.Of(("Filter", f.Value.ToString(CultureInfo.InvariantCulture))) : Result.Err(ENAvail);
             }
             case "set_filter":
-                if (!cz.Extras.HasFlag(RadioExtras.Filter)) return Result.Err(ENAvail);
+                if (!_target.Extras.HasFlag(RadioExtras.Filter)) return Result.Err(ENAvail);
                 // Filters are numbered 1 to 3 and logged as FIL1..FIL3.
                 if (args.Length == 0 || !int.TryParse(args[0], out var num) || num is < 1 or > 3)
                     return Result.Err(EInval);
-                await cz.SetFilterAsync(num, ct);
+                await _target.SetFilterAsync(num, ct);
                 Command?.Invoke($"filtro FIL{num}");
                 return Result.Done;
             // ---- accensione e blocco ---------------------------
@@ -526,7 +526,7 @@ public sealed class RigctlProtocol
     /// </summary>
     async Task SetTxFreqAsync(long hz, CancellationToken ct)
     {
-        await cz.SetTxFrequencyAsync(hz, ct);
+        await _target.SetTxFrequencyAsync(hz, ct);
         lock (_sync) _txFreq = (hz, DateTime.UtcNow);
         Command?.Invoke($"frequenza TX (split) {hz} Hz");
     }
@@ -534,7 +534,7 @@ public sealed class RigctlProtocol
     /// <summary>
     /// The exception is caught in ExecuteAsync and becomes EIo or ENAvail depending on the command.
     /// </summary>
-    RadioState Need() => cz.State
+    RadioState Need() => _target.State
         ?? throw new RadioException("Radio non collegata a LogStation", null);
 
     // Letture con priorità al valore appena impostato, finché la
@@ -691,9 +691,9 @@ public sealed class RigctlProtocol
     /// </summary>
     RadioFunction? Function(string name) => name.ToUpperInvariant() switch
     {
-        "NB" when cz.Extras.HasFlag(RadioExtras.NoiseBlanker) => RadioFunction.NoiseBlanker,
-        "NR" when cz.Extras.HasFlag(RadioExtras.NoiseReduction) => RadioFunction.NoiseReduction,
-        "TUNER" when cz.Extras.HasFlag(RadioExtras.Tuner) => RadioFunction.Tuner,
+        "NB" when _target.Extras.HasFlag(RadioExtras.NoiseBlanker) => RadioFunction.NoiseBlanker,
+        "NR" when _target.Extras.HasFlag(RadioExtras.NoiseReduction) => RadioFunction.NoiseReduction,
+        "TUNER" when _target.Extras.HasFlag(RadioExtras.Tuner) => RadioFunction.Tuner,
         _ => null,
     };
 
@@ -712,7 +712,7 @@ public sealed class RigctlProtocol
 
     string RigInfo()
     {
-        var st = cz.State;
+        var st = _target.State;
         const string Suffix = "Rig=LogStation\nApp=LogStation\nVersion=1\nModel=2\n";
         // With no radio a single placeholder VFO line is returned instead of an error.
         if (st is null)
@@ -732,7 +732,7 @@ public sealed class RigctlProtocol
     string DumpCaps()
     {
         // Sommario di quello che la radio collegata sa davvero fare.
-        var e = cz.Extras;
+        var e = _target.Extras;
         string Has(RadioExtras x, string text) => e.HasFlag(x) ? text : "";
         var funcs = Has(RadioExtras.NoiseBlanker, "NB ") + Has(RadioExtras.NoiseReduction, "NR ") + Has(RadioExtras.Tuner, "TUNER ");
         // 0.003922 is one step of 1/255 across the 0..1 power range.
@@ -792,7 +792,7 @@ public sealed class RigctlProtocol
         L("0");                       // announces
         L("");                        // preamp
         L("");                        // attenuator
-        var x = cz.Extras;
+        var x = _target.Extras;
         // These masks use the same Extras checks as DumpCaps and Function, so the dumps and the
         // commands agree.
         ulong funcs = (x.HasFlag(RadioExtras.NoiseBlanker) ? FuncNb : 0)

@@ -644,7 +644,7 @@ public sealed partial class UploadController : ObservableObject
         var plan = new Dictionary<Guid, int>();
         foreach (var r in records)
             if (matcher.FindHourShift(r) is { } shift)
-                plan[shift.IdQsoLink] = shift.Seconds;
+                plan[shift.QsoId] = shift.Minutes;
         return plan;
     }
 
