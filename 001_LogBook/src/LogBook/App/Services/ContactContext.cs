@@ -108,9 +108,9 @@ public sealed partial class ContactContext : ObservableObject
             t = DateTime.UtcNow.AddHours(-off);             // tam ho uvádějí s opačným znaménkem
         // The shown offset follows the same sign rule as the clock, so the time and the "+/−"
         // value always agree.
-        var uraženo = CbSource == "HamQTH" ? -off : off;
+        var shownOffset = CbSource == "HamQTH" ? -off : off;
         CbLocalTime = AppServices.Loc.Format("cb.localTime", t.ToString("HH:mm", System.Globalization.CultureInfo.InvariantCulture),
-            (uraženo >= 0 ? "+" : "−") + Math.Abs(uraženo).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture));
+            (shownOffset >= 0 ? "+" : "−") + Math.Abs(shownOffset).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture));
     }
 
     /// <summary>Značka, o které už se ptáme (i bez výsledku): pozdní odpověď ale nezahodíme.</summary>

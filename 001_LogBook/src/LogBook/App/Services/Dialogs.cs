@@ -37,7 +37,7 @@ public static class Dialogs
     }
 
     /// <summary>
-    /// Fase 2: Cancella resta di default e Sì al servizio richiede un clic mirato.
+    /// Cancella resta di default e Sì al servizio richiede un clic mirato.
     /// </summary>
     public static async Task<HashSet<ConfirmationService>?> ConfirmDeleteAsync(Window owner,
         string title, string text, UploadController.DeletePlan plan)
@@ -67,7 +67,7 @@ public static class Dialogs
             }
             if (plan.TooMany)
             {
-                list.Children.Add(Note(L.Format("delete.tooMany", 20)));
+                list.Children.Add(Note(L.Format("delete.tooMany", UploadController.MaxOnlineDeletes)));
             }
             else
             {

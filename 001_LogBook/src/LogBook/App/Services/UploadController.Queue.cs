@@ -174,12 +174,12 @@ public sealed partial class UploadController
             return bad == 0;
         }
 
-        var client2 = (IQsoUploader)(client);
-        var batchOk = 0; var dup2 = 0; var bad2 = 0; var fails = 0;
+        var uploader = (IQsoUploader)(client);
+        var uploaded = 0; var dup2 = 0; var bad2 = 0; var fails = 0;
         foreach (var q in queued)
         {
             // Shows how many QSOs are still to go.
-            SetBusy(loc.Format("upload.sending", name, queued.Count - batchOk - dup2 - bad2));
+            SetBusy(loc.Format("upload.sending", name, queued.Count - uploaded - dup2 - bad2));
             var record = AdifText.ForUpload(QsoAdifMapper.ToRecord(q));
             var conf = q.Confirmations.First(c => c.Service == service);
             UploadResult r;
@@ -187,7 +187,7 @@ public sealed partial class UploadController
             {
                 r = (conf.ResendFrom is not null && client is IQsoReplacer replacer)
                     ? await replacer.ReplaceAsync(record, conf.RemoteId!, keyChanged: conf.ResendFrom != UploadKey.Of(q))
-                    : await client2.UploadAsync(record);
+                    : await uploader.UploadAsync(record);
             }
             catch (OnlineServiceException ex)
             {
@@ -201,7 +201,7 @@ public sealed partial class UploadController
                 Finish(q, r.RemoteId);
                 // Saved after each QSO, so progress survives a later failure or refusal.
                 await db.SaveChangesAsync();
-                if (r.Outcome == UploadOutcome.Duplicate) dup2++; else batchOk++;
+                if (r.Outcome == UploadOutcome.Duplicate) dup2++; else uploaded++;
                 // fails counts consecutive failures only. Three in a row end this run without
                 // adding the service to _stopped.
                 fails = 0;
@@ -223,8 +223,8 @@ public sealed partial class UploadController
                 }
             }
         }
-        if (batchOk + dup2 > 0)
-            Log(loc.Format("upload.done", name, batchOk) + (dup2 > 0 ? " · " + loc.Format("upload.dupes", dup2) : "") + (resent > 0 ? " · " + loc.Format("upload.resent", resent) : ""));
+        if (uploaded + dup2 > 0)
+            Log(loc.Format("upload.done", name, uploaded) + (dup2 > 0 ? " · " + loc.Format("upload.dupes", dup2) : "") + (resent > 0 ? " · " + loc.Format("upload.resent", resent) : ""));
         return bad2 == 0;
     }
 }

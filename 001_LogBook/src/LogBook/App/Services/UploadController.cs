@@ -242,8 +242,8 @@ public sealed partial class UploadController : ObservableObject
         // giudicato perso, e la diamo per non spedita
         var name = Rows.FirstOrDefault(r => r.Service == service)?.Name ?? service.ToString();
         // A stopped service fails at once, without waiting for the gate or contacting the server.
-        bool gate; lock (_stopped) gate = _stopped.Contains(service);
-        if (gate)
+        bool stopped; lock (_stopped) stopped = _stopped.Contains(service);
+        if (stopped)
         {
             var msg = AppServices.Loc.Format("upload.stoppedOne", name);
             Diag.Info(Area, msg);
@@ -320,9 +320,9 @@ public sealed partial class UploadController : ObservableObject
                 foreach (var g in jobs.GroupBy(x => x.Service))
                 {
                     var name = g.First().Name;
-                    bool gate;
-                    lock (_stopped) gate = _stopped.Contains(g.Key);
-                    if (gate)
+                    bool stopped;
+                    lock (_stopped) stopped = _stopped.Contains(g.Key);
+                    if (stopped)
                     {
                         foreach (var j in g) Log(loc.Format("delete.stopped", name, j.Describe), true);
                         continue;
@@ -686,7 +686,7 @@ public sealed partial class UploadController : ObservableObject
                 loc.Format("nf.kind.CallVariantAs", m["nel log come ".Length..].Split(' ')[0]),
             ConfirmationMatcher.MissKind.HourOff =>
                 loc.Format("nf.kind.HourOffN", Math.Round(Math.Abs(off) / 60).ToString("0", System.Globalization.CultureInfo.InvariantCulture)),
-            { } really => loc["nf.kind." + really],
+            { } other => loc["nf.kind." + other],
             _ => r.Get("APP_LOGSTATION_MOTIVO") ?? ""
         };
         var near = r.Get("APP_LOGSTATION_VICINO");

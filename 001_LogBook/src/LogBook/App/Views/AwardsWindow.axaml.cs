@@ -28,8 +28,8 @@ public partial class AwardsWindow : Window
 
     private async void OnExportCsv(object? sender, RoutedEventArgs e)
     {
-        var top = StorageProvider;
-        var f = await top.SaveFilePickerAsync(new FilePickerSaveOptions
+        var provider = StorageProvider;
+        var f = await provider.SaveFilePickerAsync(new FilePickerSaveOptions
         {
             Title = AppServices.Loc["award.exportCsv"],
             SuggestedFileName = $"{Vm.SelectedAward?.Definition.Id.ToLowerInvariant() ?? "award"}-{DateTime.Now:yyyyMMdd}.csv",

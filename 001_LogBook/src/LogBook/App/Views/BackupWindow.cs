@@ -228,17 +228,17 @@ public partial class BackupWindow : Window
             info.Version,
             what);
 
-        // The warning is added only for a local log that is already open. If counting fails, now
-        // stays 0 and the confirmation goes out without the warning rather than blocking the
+        // The warning is added only for a local log that is already open. If counting fails,
+        // currentQsos stays 0 and the confirmation goes out without the warning rather than blocking the
         // restore.
         if (info.HasLog && AppServices.IsInitialized && !AppServices.IsRemote)
         {
-            int now = 0;
-            try { now = await BackupController.CurrentQsoCountAsync(); }
+            int currentQsos = 0;
+            try { currentQsos = await BackupController.CurrentQsoCountAsync(); }
             catch (Exception) { }
 
-            if (now > 0)
-                confirm += "\n\n" + loc.Format("backup.restoreReplacesLog", now);
+            if (currentQsos > 0)
+                confirm += "\n\n" + loc.Format("backup.restoreReplacesLog", currentQsos);
         }
 
         if (!await Dialogs.ConfirmAsync(owner, loc["backup.restore"], confirm))

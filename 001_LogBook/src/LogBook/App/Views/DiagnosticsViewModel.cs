@@ -12,7 +12,7 @@ public sealed partial class DiagnosticsViewModel : ObservableObject
 {
     private const int MaxShown = 3000;
 
-    public string Intro => AppServices.Loc.Format("diag.intro", AppServices.Store.DiagnosticsFolder, 14);
+    public string Intro => AppServices.Loc.Format("diag.intro", AppServices.Store.DiagnosticsFolder, Diag.KeepDays);
     public IReadOnlyList<string> Levels { get; } =
     [
         AppServices.Loc["diag.off"], AppServices.Loc["diag.errors"], AppServices.Loc["diag.normal"], AppServices.Loc["diag.detailed"],

@@ -21,13 +21,13 @@ namespace LogBook.App.Views;
 /// <summary>
 /// QSO 로그 탭.
 /// 컬럼 순서·표시·너비는 <see cref="LogColumns"/> 정의와 설정에서 만든다.
-/// 글꼴·색은 화면 뷰에 종속된 설정(요구사항 18)이며 ApplyAppearance·PaintRow 가 다룬다.
+/// 글꼴·색은 화면 뷰에 종속된 설정이며 ApplyAppearance·PaintRow 가 다룬다.
 /// 화면을 잠깐 빠졌다 들어와도(문서 탭 전환) 값을 다시 읽도록 변경 이벤트를 붙잡고,
 /// 지역화도 따라간다.
 /// </summary>
 public partial class LogView : UserControl
 {
-    /// <summary>지금 이 화면에 붙어 있는 로그 뷰(요구사항 15 복원 전 저장용).</summary>
+    /// <summary>지금 이 화면에 붙어 있는 로그 뷰(복원 전 저장용).</summary>
     private static LogView? _current;
 
     // 선택 강조는 DataGridRow 에 선택 색 속성이 없어 셀렉터로 행의 배경 사각형·문자 색을
@@ -154,7 +154,7 @@ public partial class LogView : UserControl
     }
 
     /// <summary>
-    /// 화면 뷰에 종속된 모양 설정(요구사항 18) — 글꼴은 DataGrid 와
+    /// 화면 뷰에 종속된 모양 설정 — 글꼴은 DataGrid 와
     /// 각 텍스트 컬럼에(DataGridTextColumn 은 컨트롤을 만들 때 값을 복사해 두므로 따로),
     /// 선택 색은 스타일로, 행 색은 PaintRow 가 행별로 그린다.
     /// </summary>
@@ -305,7 +305,7 @@ public partial class LogView : UserControl
         }
     }
 
-    /// <summary>선택 행을 ADIF 텍스트로 클립보드에 복사 — 메일·메신저에 붙여 주고받는 경우(요구사항 22).</summary>
+    /// <summary>선택 행을 ADIF 텍스트로 클립보드에 복사 — 메일·메신저에 붙여 주고받는 경우.</summary>
     private async void OnCopyAdif(object? sender, RoutedEventArgs e) {
         var clipboard = TopLevel.GetTopLevel(this)?.Clipboard;
         if (clipboard == null) return;
@@ -330,7 +330,7 @@ public partial class LogView : UserControl
 
     private async void OnDelete(object? sender, RoutedEventArgs e) => await ConfirmDeleteAsync();
 
-    // Delete 도 삭제 확인으로(요구사항 24) — DataGrid 는 명령 바인딩이 없으니 키로 받는다.
+    // Delete 도 삭제 확인으로 — DataGrid 는 명령 바인딩이 없으니 키로 받는다.
     private async void OnKeyDown(object? sender, KeyEventArgs e) {
         if (e.Key is Key.Delete) {
             // Marked handled so the grid does not also act on the key.
@@ -344,7 +344,7 @@ public partial class LogView : UserControl
     }
 
     /// <summary>
-    /// 선택 QSO 삭제 — 묻고 지운다(요구사항 24). 메시지에 대상을 지역화해 넣고, 확인과 삭제는
+    /// 선택 QSO 삭제 — 묻고 지운다. 메시지에 대상을 지역화해 넣고, 확인과 삭제는
     /// QsoDeleteFlow 가 LogListViewModel.DeleteAsync 로 처리한다.
     /// </summary>
     private async Task ConfirmDeleteAsync() {

@@ -76,14 +76,14 @@ public partial class LogbooksWindow : Window
         {
             Vm.Status = Loc["logs.preparing"];
 
-            var (created, occupied) = await Vm.PrepareAsync(entry);
+            var (targetQsos, currentQsos) = await Vm.PrepareAsync(entry);
 
             // Offer the copy only while there is somewhere to copy FROM and the target really
             // is the fresh database it looks like.
-            var copy = created == 0 && occupied > 0 && AppServices.FallbackReason is null;
+            var copy = targetQsos == 0 && currentQsos > 0 && AppServices.FallbackReason is null;
             if (copy)
                 copy = await Dialogs.ConfirmAsync(this, Loc["logs.title"],
-                    Loc.Format("logs.askCopy", occupied, entry.Name));
+                    Loc.Format("logs.askCopy", currentQsos, entry.Name));
 
             if (copy)
             {

@@ -30,10 +30,10 @@ public partial class OnlineServicesWindow : Window
     {
         // Confronto prima/dopo il salvataggio: riconosce i servizi appena attivati.
         var uc = UploadController.Instance;
-        var allSvr = uc.Rows.Select(r => r.Service).ToList();
+        var allServices = uc.Rows.Select(r => r.Service).ToList();
         // Snapshot which services were on before Save; taken after Save, every enabled service
         // would count as already on and nothing would be offered.
-        var wasOn = allSvr.Where(s => OnlineServicesBootstrap.IsEnabled(s)).ToHashSet();
+        var wasOn = allServices.Where(s => OnlineServicesBootstrap.IsEnabled(s)).ToHashSet();
 
         ((OnlineServicesViewModel)DataContext!).Save();
         // Set before the queue step, so the settings still count as saved if counting or queueing
@@ -50,13 +50,13 @@ public partial class OnlineServicesWindow : Window
             var since = nowUtc.AddDays(-RecentDays);
             var found = new List<(ConfirmationService svc, string name, int count)>();
             // Only services that were off before saving and are on now.
-            foreach (var svr in allSvr.Where(s => !wasOn.Contains(s) && OnlineServicesBootstrap.IsEnabled(s)))
+            foreach (var service in allServices.Where(s => !wasOn.Contains(s) && OnlineServicesBootstrap.IsEnabled(s)))
             {
-                var n = await UploadController.CountNeverSentAsync(svr, since);  // lookback: solo recenti
+                var n = await UploadController.CountNeverSentAsync(service, since);  // lookback: solo recenti
                 if (n > 0)
                 {
-                    found.Add((svr,
-                        UploadController.Instance.Rows.First(r => r.Service == svr).Name, n));
+                    found.Add((service,
+                        UploadController.Instance.Rows.First(r => r.Service == service).Name, n));
                 }
             }
             if (found.Count > 0)

@@ -209,6 +209,6 @@ public static class MapWindowController
         for (var i = 0; i < 4; i++)
             if (!int.TryParse(p[i], System.Globalization.NumberStyles.Integer,
                 System.Globalization.CultureInfo.InvariantCulture, out n[i])) return null;
-        return n[2] >= 200 && n[3] >= 150 ? ((int)n[0], (int)n[1], (int)n[2], (int)n[3]) : null;
+        return n[2] >= 200 && n[3] >= 150 ? (n[0], n[1], n[2], n[3]) : null;
     }
 }
