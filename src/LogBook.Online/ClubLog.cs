@@ -145,9 +145,7 @@ public sealed class ClubLog(HttpClient http, string email, string password, stri
             http, BulkEndpoint, form, "file", "logstation.adi", AdifText.File(qsos), Name, ct);
         UploadResult res = ParseBulk(bulkStatus, bulkBody);
         // The file upload gets one reply, which is copied to every QSO in the file.
-        List<UploadResult> results = [];
-        results.AddRange(qsos.Select(_ => res));
-        return results;
+        return qsos.Select(_ => res).ToList();
     }
 
     public async Task<UploadResult> DeleteAsync(AdifRecord qso, string? remoteId, CancellationToken ct)

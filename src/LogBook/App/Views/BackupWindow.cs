@@ -229,8 +229,8 @@ public partial class BackupWindow : Window
             what);
 
         // The warning is added only for a local log that is already open. If counting fails,
-        // currentQsos stays 0 and the confirmation goes out without the warning rather than blocking the
-        // restore.
+        // currentQsos stays 0 and the confirmation goes out without the warning rather than
+        // blocking the restore.
         if (info.HasLog && AppServices.IsInitialized && !AppServices.IsRemote)
         {
             int currentQsos = 0;
