@@ -130,6 +130,7 @@ public sealed partial class Lotw(
         catch (OperationCanceledException)
         {
             try { p.Kill(entireProcessTree: true); } catch (InvalidOperationException) { }
+            ct.ThrowIfCancellationRequested();
             throw new OnlineServiceException("TQSL non ha risposto entro 10 minuti");
         }
         var code = p.ExitCode;

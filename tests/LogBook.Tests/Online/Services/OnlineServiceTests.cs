@@ -80,6 +80,14 @@ public sealed class OnlineServiceTests(StandIn standIn)
 
         var qsl = Assert.Single(await lotw.DownloadAsync(null, Ct), r => r.Get("CALL") == "DL1LW");
         Assert.Equal(("Y", Today), (qsl.Get("QSL_RCVD"), qsl.Get("QSLRDATE")));
+
+        // A caller's cancel while TQSL still runs stays a cancel, not TQSL's ten-minute timeout.
+        var slowTqsl = Path.Combine(Directory.CreateTempSubdirectory("logstation-tqsl-").FullName, "tqsl");
+        File.WriteAllText(slowTqsl, "#!/bin/sh\nsleep 30\n");
+        File.SetUnixFileMode(slowTqsl, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        using var cancel = new CancellationTokenSource(TimeSpan.FromMilliseconds(500));
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() =>
+            new Lotw(Http, slowTqsl, "Home", "IZ0ABC", "lotwpass", null).UploadAsync([Qso("DL2LW")], cancel.Token));
     }
 
     [Fact]
